@@ -327,5 +327,21 @@ namespace BioBridgeSDKLib
         public virtual extern short SetGroupHolidayValid(int GroupId, int Valid);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0xaf)]
         public virtual extern short GetGroupHolidayValid(int GroupId, ref int Valid);
+        /// <summary>
+        /// The events of _DBioBridgeSDKEvents_Event, implemented by the runtime through the event
+        /// provider that ComEventInterface names.
+        /// </summary>
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DBioBridgeSDKEvents_OnConnectEventHandler OnConnect;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DBioBridgeSDKEvents_OnDisconnectEventHandler OnDisconnect;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DBioBridgeSDKEvents_OnFingerEventHandler OnFinger;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DBioBridgeSDKEvents_OnDoorEventHandler OnDoor;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DBioBridgeSDKEvents_OnAlarmEventHandler OnAlarm;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _DBioBridgeSDKEvents_OnAttTransactionExEventHandler OnAttTransactionEx;
     }
 }
