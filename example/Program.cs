@@ -25,6 +25,19 @@ static class Program
         Console.WriteLine("GetSDKVersion = {0}: {1}", sdk.GetSDKVersion(ref text, 0), text);
         Console.WriteLine("GetFirmwareVersion = {0}: {1}", sdk.GetFirmwareVersion(ref text), text);
         Console.WriteLine("GetPlatform = {0}: {1}", sdk.GetPlatform(ref text), text);
+
+        Console.WriteLine("SetUserInfo(1) = {0}", sdk.SetUserInfo(1, "Ann", "1234", 0, true));
+        Console.WriteLine("SetCardNo = {0}, SetUserInfo(2) = {1}", sdk.SetCardNo("0042"), sdk.SetUserInfo(2, "Bob", "", 3, true));
+        int size = 0, no = 0, privilege = 0;
+        string name = "", password = "", card = "";
+        bool enabled = false;
+        Console.WriteLine("ReadAllUserInfo = {0}: {1} users", sdk.ReadAllUserInfo(ref size), size);
+        while (sdk.GetAllUserInfo(ref no, ref name, ref password, ref privilege, ref enabled) == 0)
+        {
+            sdk.GetCardNo(ref card);
+            Console.WriteLine("  user {0}: {1}, privilege {2}, enabled {3}, card '{4}'", no, name, privilege, enabled, card);
+        }
+
         Console.WriteLine("Disconnect = {0}", sdk.Disconnect());
         ((IDisposable)events).Dispose();
         return 0;

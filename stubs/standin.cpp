@@ -8,6 +8,8 @@
 #include <cstdlib>
 #include <cstring>
 #include <ctime>
+#include <fstream>
+#include <functional>
 #include <map>
 #include <string>
 #include <vector>
@@ -63,6 +65,78 @@ static std::map<std::string, Row> store;  // every kept thing, by a text key
 static time_t disabledUntil = 0;          // DisableDeviceWithTimeout
 static bool disabled = false;
 static int commKey = 0;
+
+static Row *Find(const std::string &key) {
+    auto it = store.find(key);
+    return it == store.end() ? nullptr : &it->second;
+}
+static void ErasePrefix(const std::string &prefix) {
+    store.erase(store.lower_bound(prefix), store.lower_bound(prefix + '\xff'));
+}
+
+// A field of a dump or an exchange file, escaped so that tabs and line ends stay inside it.
+static std::string Escape(const std::string &s) {
+    std::string r;
+    for (char c : s) {
+        if (c == '\\') r += "\\\\";
+        else if (c == '\t') r += "\\t";
+        else if (c == '\n') r += "\\n";
+        else if (c == '\r') r += "\\r";
+        else r += c;
+    }
+    return r;
+}
+static Row Split(const std::string &line) {
+    Row row(1);
+    for (size_t i = 0; i < line.size(); i++) {
+        char c = line[i];
+        if (c == '\t') { row.emplace_back(); continue; }
+        if (c == '\\' && i + 1 < line.size()) {
+            c = line[++i];
+            c = c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c;
+        }
+        row.back() += c;
+    }
+    return row;
+}
+static std::string Join(const Row &row) {
+    std::string r;
+    for (size_t i = 0; i < row.size(); i++) r += (i ? "\t" : "") + Escape(row[i]);
+    return r + "\n";
+}
+static bool ReadLines(const std::string &file, std::vector<Row> &rows) {
+    std::ifstream in(file, std::ios::binary);
+    if (!in) return false;
+    rows.clear();
+    for (std::string line; std::getline(in, line);) rows.push_back(Split(line));
+    return true;
+}
+static bool WriteLines(const std::string &file, const std::vector<Row> &rows) {
+    std::ofstream out(file, std::ios::binary | std::ios::trunc);
+    for (const Row &row : rows) out << Join(row);
+    return (bool)out;
+}
+
+// Users: "user/<EnrollNo>", their templates "template/<EnrollNo>/<EnrollId>", faces "face/<EnrollNo>".
+enum { Name, Password, Privilege, Enabled, Group, Timezone, VerType, Card };
+static bool batching = false;               // BeginBatchUpdate .. BatchUpdate
+static std::vector<std::function<void()>> held;
+static std::string cardForNextUser, cardOfUserReadLast;
+static bool cardSet = false;
+static std::vector<std::pair<std::string, Row>> users;  // ReadAllUserInfo's snapshot
+static size_t nextUser = 0;
+
+static void UserWrite(std::function<void()> write) {
+    if (batching) held.push_back(write);
+    else write();
+}
+static Row *User(const std::string &no) { return Find("user/" + no); }
+static void EraseUser(const std::string &no) {
+    store.erase("user/" + no);
+    store.erase("face/" + no);
+    ErasePrefix("template/" + no + "/");
+    ErasePrefix("usersms/" + no + "/");
+}
 
 static bool Disabled() { return disabled || time(nullptr) < disabledUntil; }
 
@@ -180,6 +254,200 @@ static short GetPlatform(Obj *o, BSTR *v) { NEED_CONNECTION; Out(v, "stand-in");
 static short GetEncodingCode(Obj *o, BSTR *v) { NEED_CONNECTION; Out(v, "UTF-8"); return 0; }
 static short IsTFT(Obj *o) { NEED_CONNECTION; return 1; }
 
+// ---- users ----
+static short SetUser(Obj *o, const std::string &no, CB name, CB password, int privilege, short enabled) {
+    NEED_CONNECTION;
+    if (no.empty()) return -3;
+    Row fields = {S(name), S(password), N(privilege), enabled ? "1" : "0"};
+    bool withCard = cardSet;
+    std::string card = cardForNextUser;
+    cardSet = false;
+    UserWrite([=] {
+        Row &row = store["user/" + no];
+        if (row.empty()) row = {"", "", "0", "1", "1", "", "0", ""};
+        std::copy(fields.begin(), fields.end(), row.begin());
+        if (withCard) row[Card] = card;
+    });
+    return 0;
+}
+static short GetUser(Obj *o, const std::string &no, BSTR *name, BSTR *password, int *privilege, short *enabled) {
+    NEED_CONNECTION;
+    Row *row = User(no);
+    if (!row) return -2;
+    Out(name, (*row)[Name]);
+    Out(password, (*row)[Password]);
+    *privilege = I((*row)[Privilege]);
+    *enabled = (*row)[Enabled] == "1" ? -1 : 0;
+    cardOfUserReadLast = (*row)[Card];
+    return 0;
+}
+static short SetUserInfo(Obj *o, int no, CB name, CB password, int privilege, short enabled) {
+    return no > 0 ? SetUser(o, N(no), name, password, privilege, enabled) : o->connected ? -3 : -1;
+}
+static short SSR_SetUserInfo(Obj *o, CB no, CB name, CB password, int privilege, short enabled) {
+    return SetUser(o, S(no), name, password, privilege, enabled);
+}
+static short GetUserInfo(Obj *o, int no, BSTR *name, BSTR *password, int *privilege, short *enabled) {
+    return GetUser(o, N(no), name, password, privilege, enabled);
+}
+static short SSR_GetUserInfo(Obj *o, CB no, BSTR *name, BSTR *password, int *privilege, short *enabled) {
+    return GetUser(o, S(no), name, password, privilege, enabled);
+}
+static short ReadAllUserInfo(Obj *o, int *size) {
+    NEED_CONNECTION;
+    users.clear();
+    for (auto it = store.lower_bound("user/"); it != store.end() && it->first.compare(0, 5, "user/") == 0; ++it)
+        users.emplace_back(it->first.substr(5), it->second);
+    nextUser = 0;
+    *size = users.size();
+    return 0;
+}
+static short NextUser(Obj *o, std::string *no, BSTR *name, BSTR *password, int *privilege, short *enabled) {
+    NEED_CONNECTION;
+    if (nextUser >= users.size()) return -2;
+    auto &user = users[nextUser++];
+    *no = user.first;
+    Out(name, user.second[Name]);
+    Out(password, user.second[Password]);
+    *privilege = I(user.second[Privilege]);
+    *enabled = user.second[Enabled] == "1" ? -1 : 0;
+    cardOfUserReadLast = user.second[Card];
+    return 0;
+}
+static short GetAllUserInfo(Obj *o, int *no, BSTR *name, BSTR *password, int *privilege, short *enabled) {
+    std::string text;
+    short r = NextUser(o, &text, name, password, privilege, enabled);
+    if (r == 0) *no = I(text);
+    return r;
+}
+static short SSR_GetAllUserInfo(Obj *o, BSTR *no, BSTR *name, BSTR *password, int *privilege, short *enabled) {
+    std::string text;
+    short r = NextUser(o, &text, name, password, privilege, enabled);
+    if (r == 0) Out(no, text);
+    return r;
+}
+static short DeleteUser(Obj *o, const std::string &no) {
+    NEED_CONNECTION;
+    if (!User(no)) return -2;
+    UserWrite([=] { EraseUser(no); });
+    return 0;
+}
+static short DeleteUserData(Obj *o, int no) { return DeleteUser(o, N(no)); }
+static short SSR_DeleteUserData(Obj *o, CB no) { return DeleteUser(o, S(no)); }
+static int SetCardNo(Obj *o, CB card) {
+    NEED_CONNECTION;
+    cardForNextUser = S(card);
+    cardSet = true;
+    return 0;
+}
+static int GetCardNo(Obj *o, BSTR *card) { NEED_CONNECTION; Out(card, cardOfUserReadLast); return 0; }
+
+// One field of a known user.
+static short GetField(Obj *o, int no, int field, std::string *value) {
+    NEED_CONNECTION;
+    Row *row = User(N(no));
+    if (!row) return -2;
+    *value = (*row)[field];
+    return 0;
+}
+static short SetField(Obj *o, int no, int field, const std::string &value) {
+    NEED_CONNECTION;
+    if (!User(N(no))) return -2;
+    UserWrite([=] { if (Row *row = User(N(no))) (*row)[field] = value; });
+    return 0;
+}
+static short GetUserGroup(Obj *o, int no, int *group) { std::string v; short r = GetField(o, no, Group, &v); if (!r) *group = I(v); return r; }
+static short SetUserGroup(Obj *o, int no, int group) { return SetField(o, no, Group, N(group)); }
+static short GetUserVerType(Obj *o, int no, int *type) { std::string v; short r = GetField(o, no, VerType, &v); if (!r) *type = I(v); return r; }
+static short SetUserVerType(Obj *o, int no, int type) { return SetField(o, no, VerType, N(type)); }
+static short GetUserTimezone(Obj *o, int no, BSTR *tz) { std::string v; short r = GetField(o, no, Timezone, &v); if (!r) Out(tz, v); return r; }
+static short SetUserTimezone(Obj *o, int no, CB tz) { return SetField(o, no, Timezone, S(tz)); }
+
+// Templates (EnrollId 0-9) and faces of a known user; a Get of one never set is -2.
+static short UserData(Obj *o, const std::string &no, int id, std::string *key) {
+    NEED_CONNECTION;
+    if (id < 0 || id > 9) return -3;
+    if (!User(no)) return -2;
+    if (key->empty()) *key = "template/" + no + "/" + N(id);
+    return 0;
+}
+static short GetData(Obj *o, const std::string &no, int id, std::string key, BSTR *data) {
+    short r = UserData(o, no, id, &key);
+    if (r) return r;
+    Row *row = Find(key);
+    if (!row) return -2;
+    Out(data, (*row)[0]);
+    return 0;
+}
+static short SetData(Obj *o, const std::string &no, int id, std::string key, CB data) {
+    short r = UserData(o, no, id, &key);
+    if (r) return r;
+    std::string value = S(data);
+    UserWrite([=] { store[key] = {value}; });
+    return 0;
+}
+static short DeleteData(Obj *o, const std::string &no, int id, std::string key) {
+    short r = UserData(o, no, id, &key);
+    if (r) return r;
+    if (!Find(key)) return -2;
+    UserWrite([=] { store.erase(key); });
+    return 0;
+}
+static short GetUserTemplate(Obj *o, int no, int id, BSTR *data) { return GetData(o, N(no), id, "", data); }
+static short SetUserTemplate(Obj *o, int no, int id, CB data) { return SetData(o, N(no), id, "", data); }
+static short DeleteUserTemplate(Obj *o, int no, int id) { return DeleteData(o, N(no), id, ""); }
+static short SSR_GetUserTemplate(Obj *o, CB no, int id, BSTR *data) { return GetData(o, S(no), id, "", data); }
+static short SSR_SetUserTemplate(Obj *o, CB no, int id, CB data) { return SetData(o, S(no), id, "", data); }
+static short SSR_DeleteUserTemplate(Obj *o, CB no, int id) { return DeleteData(o, S(no), id, ""); }
+static short GetUserFace(Obj *o, CB no, BSTR *data) { return GetData(o, S(no), 0, "face/" + S(no), data); }
+static short SetUserFace(Obj *o, CB no, CB data) { return SetData(o, S(no), 0, "face/" + S(no), data); }
+static short DeleteUserFace(Obj *o, CB no) { return DeleteData(o, S(no), 0, "face/" + S(no)); }
+
+static short ClearAdministrator(Obj *o) {
+    NEED_CONNECTION;
+    UserWrite([] {
+        for (auto it = store.lower_bound("user/"); it != store.end() && it->first.compare(0, 5, "user/") == 0; ++it)
+            it->second[Privilege] = "0";
+    });
+    return 0;
+}
+static short ClearAllData(Obj *o) {
+    NEED_CONNECTION;
+    for (const char *prefix : {"user/", "template/", "face/", "usersms/", "record/", "errorcard/", "photo/"}) ErasePrefix(prefix);
+    return 0;
+}
+static short BeginBatchUpdate(Obj *o) {
+    NEED_CONNECTION;
+    batching = true;
+    held.clear();
+    return 0;
+}
+static short BatchUpdate(Obj *o) {
+    NEED_CONNECTION;
+    if (!batching) return -2;
+    batching = false;
+    for (auto &write : held) write();
+    held.clear();
+    return 0;
+}
+static short BackupData(Obj *o, CB file) {
+    NEED_CONNECTION;
+    std::vector<Row> rows;
+    for (auto &entry : store) {
+        rows.push_back(entry.second);
+        rows.back().insert(rows.back().begin(), entry.first);
+    }
+    return WriteLines(S(file), rows) ? 0 : -2;
+}
+static short RestoreData(Obj *o, CB file) {
+    NEED_CONNECTION;
+    std::vector<Row> rows;
+    if (!ReadLines(S(file), rows)) return -2;
+    store.clear();
+    for (Row &row : rows) store[row[0]] = Row(row.begin() + 1, row.end());
+    return 0;
+}
+
 // The table: slots 0-2 IUnknown, 3-6 IDispatch, then _DBioBridgeSDK in declaration order.
 // F: answered; W: not yet answered (-9).
 #define F(m) (void *)m,
@@ -190,25 +458,25 @@ static void *table[] = {
     W(GetTemplateFileData) W(PutTemplateFileData) W(WriteTemplateFile) F(Connect_TCPIP) F(Connect_COMM) F(Disconnect)
     F(EnableDevice) F(DisableDevice) F(GetSDKVersion) F(GetFirmwareVersion) W(GetDeviceInfo) W(SetDeviceInfo)
     W(GetDeviceStatus) F(SetDeviceCommKey) W(GetDeviceTime) W(SetDeviceTime) W(SetDeviceTimeLocal) W(UnlockDoor)
-    W(BackupData) W(RestoreData) W(GetUserInfo) W(SetUserInfo) W(GetUserTemplate) W(SetUserTemplate) W(ReadAllUserInfo)
-    W(GetAllUserInfo) W(DeleteUserData) W(DeleteUserTemplate) W(GetUserGroup) W(SetUserGroup) W(GetUserTimezone)
-    W(SetUserTimezone) W(GetGroupTimezone) W(SetGroupTimezone) W(GetTimezoneInfo) W(SetTimezoneInfo) W(GetUnlockGroup)
-    W(SetUnlockGroup) W(ReadGeneralLog) W(GetGeneralLog) W(DeleteGeneralLog) W(ClearAllData) W(ClearAdministrator)
-    W(ReadTCMSv2) W(GetTCMSv2) W(ConvertFPToOFIS) W(ConvertFPToFT) W(DecryptLog) W(GetUserVerType) W(SetUserVerType)
+    F(BackupData) F(RestoreData) F(GetUserInfo) F(SetUserInfo) F(GetUserTemplate) F(SetUserTemplate) F(ReadAllUserInfo)
+    F(GetAllUserInfo) F(DeleteUserData) F(DeleteUserTemplate) F(GetUserGroup) F(SetUserGroup) F(GetUserTimezone)
+    F(SetUserTimezone) W(GetGroupTimezone) W(SetGroupTimezone) W(GetTimezoneInfo) W(SetTimezoneInfo) W(GetUnlockGroup)
+    W(SetUnlockGroup) W(ReadGeneralLog) W(GetGeneralLog) W(DeleteGeneralLog) F(ClearAllData) F(ClearAdministrator)
+    W(ReadTCMSv2) W(GetTCMSv2) W(ConvertFPToOFIS) W(ConvertFPToFT) W(DecryptLog) F(GetUserVerType) F(SetUserVerType)
     W(GetSMS) W(SetSMS) W(SetUserSMS) W(DeleteSMS) W(DeleteUserSMS) W(ClearSMS) W(ClearUserSMS) W(GetUserFileDataCard)
     W(PutUserFileDataCard) W(SSR_ReadUserFile) W(SSR_GetUserFileDataCard) W(SSR_PutUserFileDataCard) W(SSR_WriteUserFile)
-    W(SSR_GetGeneralLog) W(SSR_GetAllUserInfo) W(SSR_GetUserInfo) W(SSR_SetUserInfo) W(SSR_GetUserTemplate)
-    W(SSR_SetUserTemplate) W(SSR_DeleteUserData) W(SSR_DeleteUserTemplate) W(SSR_SetUnLockGroup) W(SSR_GetUnlockGroup)
+    W(SSR_GetGeneralLog) F(SSR_GetAllUserInfo) F(SSR_GetUserInfo) F(SSR_SetUserInfo) F(SSR_GetUserTemplate)
+    F(SSR_SetUserTemplate) F(SSR_DeleteUserData) F(SSR_DeleteUserTemplate) W(SSR_SetUnLockGroup) W(SSR_GetUnlockGroup)
     W(SSR_SetGroupTZ) W(SSR_GetGroupTimeZone) W(SSR_SetHoliday) W(SSR_GetHoliday) W(SSR_SetUserSMS) W(SSR_DeleteUserSMS)
-    W(SSR_GetWorkCode) W(SSR_SetWorkCode) W(SSR_DeleteWorkCode) W(SSR_ClearWorkCode) W(GetCardNo) W(SetCardNo)
+    W(SSR_GetWorkCode) W(SSR_SetWorkCode) W(SSR_DeleteWorkCode) W(SSR_ClearWorkCode) F(GetCardNo) F(SetCardNo)
     W(GetSleep) W(SetSleep) W(GetPowerOff) W(SetPowerOff) W(GetPowerOn) W(SetPowerOn) F(GetPlatform) W(UploadPicture)
     W(UploadUserPhoto) W(UploadTheme) W(DeletePicture) W(DeleteUserPhoto) W(DownloadPicture) W(DownloadUserPhoto)
     F(DisableDeviceWithTimeout) W(SetLastCount) W(ReadFinger10File) W(GetFinger10FileData) W(PutFinger10FileData)
-    W(WriteFinger10File) W(GetSuccessPhotos) W(GetFailPhotos) W(GetSysOption) F(RestartDevice) W(GetUserFace)
-    W(SetUserFace) W(DeleteUserFace) F(Connect_USB) W(ReadFaceFile) W(GetFaceFileData) W(PutFaceFileData)
+    W(WriteFinger10File) W(GetSuccessPhotos) W(GetFailPhotos) W(GetSysOption) F(RestartDevice) F(GetUserFace)
+    F(SetUserFace) F(DeleteUserFace) F(Connect_USB) W(ReadFaceFile) W(GetFaceFileData) W(PutFaceFileData)
     W(WriteFaceFile) W(SetSubnetMask) W(GetSubnetMask) W(SetGateway) W(GetGateway) W(SetDeviceID) W(GetDeviceID)
     W(SetAntipassback) W(GetAntipassback) W(SetAdminCardNumber) W(GetAdminCardNumber) W(TurnOffAlarm)
-    W(SetGroupTimezoneVerify) W(GetGroupTimezoneVerify) W(BeginBatchUpdate) W(BatchUpdate) W(ReadErrorCard)
+    W(SetGroupTimezoneVerify) W(GetGroupTimezoneVerify) F(BeginBatchUpdate) F(BatchUpdate) W(ReadErrorCard)
     W(GetErrorCardData) W(ClearErrorCard) F(IsTFT) F(GetEncodingCode) W(GetHostIp) W(SetEveryWeekTimeZone)
     W(GetEveryWeekTimeZone) W(SetHolidayParam) W(GetHolidayParam) W(DeleteHolidayParam) W(SetGroupHolidayValid)
     W(GetGroupHolidayValid)};

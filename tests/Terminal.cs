@@ -9,11 +9,12 @@ using Xunit;
 
 static class Terminal
 {
-    /// <summary>A BioBridgeSDKClass connected over TCP/IP to the stand-in's terminal.</summary>
+    /// <summary>A BioBridgeSDKClass connected over TCP/IP to the stand-in's terminal, its data cleared.</summary>
     public static BioBridgeSDKClass Connect()
     {
         var sdk = new BioBridgeSDKClass();
         Assert.Equal(0, sdk.Connect_TCPIP("", 1, "localhost", 4370, 0));
+        Assert.Equal(0, sdk.ClearAllData());
         return sdk;
     }
 
