@@ -19,6 +19,8 @@ static class Program
         var events = Events(sdk);
         events.OnConnect += () => Console.WriteLine("event: OnConnect");
         events.OnDisconnect += () => Console.WriteLine("event: OnDisconnect");
+        events.OnAttTransactionEx += (enrollNo, isInValid, attState, verifyMode, year, month, day, hour, minute, second, workCode) =>
+            Console.WriteLine("event: OnAttTransactionEx {0}, invalid {1}, {2:D4}-{3:D2}-{4:D2} {5:D2}:{6:D2}:{7:D2}", enrollNo, isInValid, year, month, day, hour, minute, second);
 
         Console.WriteLine("Connect_TCPIP({0}, {1}) = {2}", host, port, sdk.Connect_TCPIP("", 1, host, port, 0));
         string text = "";
@@ -38,10 +40,21 @@ static class Program
             Console.WriteLine("  user {0}: {1}, privilege {2}, enabled {3}, card '{4}'", no, name, privilege, enabled, card);
         }
 
+        // User 1 verifies at the terminal (the stand-in plays that person), then read the records.
+        Console.WriteLine("standin_verify(1) = {0}", standin_verify("1", 1, 1, 0, 0));
+        int count = 0, y = 0, mo = 0, d = 0, h = 0, mi = 0, s = 0, mode = 0, inOut = 0, work = 0;
+        Console.WriteLine("ReadGeneralLog = {0}: {1} records", sdk.ReadGeneralLog(ref count), count);
+        while (sdk.GetGeneralLog(ref no, ref y, ref mo, ref d, ref h, ref mi, ref s, ref mode, ref inOut, ref work) == 0)
+            Console.WriteLine("  record: user {0} at {1:D4}-{2:D2}-{3:D2} {4:D2}:{5:D2}:{6:D2}, verify mode {7}, in/out {8}, work code {9}", no, y, mo, d, h, mi, s, mode, inOut, work);
+
         Console.WriteLine("Disconnect = {0}", sdk.Disconnect());
         ((IDisposable)events).Dispose();
         return 0;
     }
+
+    /// <summary>The stand-in's own function that plays a person verifying at the terminal.</summary>
+    [DllImport("ole32")]
+    static extern int standin_verify(string enrollNo, int verified, int verifyMode, int inOutMode, int workCode);
 
     static _DBioBridgeSDKEvents_Event Events(object sdk)
     {

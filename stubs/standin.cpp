@@ -3,6 +3,7 @@
 // holds one simulated time-attendance terminal in memory for the life of the process, shared by
 // every object it creates (see ../shared/standin.md). Each object keeps its own connection and
 // its own connection point for _DBioBridgeSDKEvents.
+#include <algorithm>
 #include <cstdint>
 #include <cstdio>
 #include <cstdlib>
@@ -69,6 +70,10 @@ static int commKey = 0;
 static Row *Find(const std::string &key) {
     auto it = store.find(key);
     return it == store.end() ? nullptr : &it->second;
+}
+// Calls f(key, row) for each entry whose key begins with prefix, in key order.
+template <class F> static void Each(const std::string &prefix, F f) {
+    for (auto it = store.lower_bound(prefix); it != store.end() && it->first.compare(0, prefix.size(), prefix) == 0; ++it) f(it->first, it->second);
 }
 static void ErasePrefix(const std::string &prefix) {
     store.erase(store.lower_bound(prefix), store.lower_bound(prefix + '\xff'));
@@ -140,6 +145,35 @@ static void EraseUser(const std::string &no) {
 
 static bool Disabled() { return disabled || time(nullptr) < disabledUntil; }
 
+// The terminal's clock: this machine's local clock plus an offset that SetDeviceTime sets.
+static time_t clockOffset = 0;
+static struct tm Clock() {
+    time_t now = time(nullptr) + clockOffset;
+    struct tm t;
+    localtime_r(&now, &t);
+    return t;
+}
+static std::string Stamp(const struct tm &t, const char *format) {
+    char text[32];
+    strftime(text, sizeof text, format, &t);
+    return text;
+}
+
+// Adds a row under "<prefix><number>", numbered after the last one there, so that rows keep their order.
+static void Append(const std::string &prefix, const Row &row) {
+    auto last = store.lower_bound(prefix + '\xff');
+    long number = 1;
+    if (last != store.begin() && (--last)->first.compare(0, prefix.size(), prefix) == 0) number = atol(last->first.c_str() + prefix.size()) + 1;
+    char key[24];
+    snprintf(key, sizeof key, "%010ld", number);
+    store[prefix + key] = row;
+}
+static std::vector<Row> Rows(const std::string &prefix) {
+    std::vector<Row> rows;
+    Each(prefix, [&](const std::string &, Row &row) { rows.push_back(row); });
+    return rows;
+}
+
 // ---- COM objects ----
 static const uint8_t IID_IUnknown[16] = {0, 0, 0, 0, 0, 0, 0, 0, 0xC0, 0, 0, 0, 0, 0, 0, 0x46};
 static const uint8_t IID_IDispatch[16] = {0, 4, 2, 0, 0, 0, 0, 0, 0xC0, 0, 0, 0, 0, 0, 0, 0x46};
@@ -175,6 +209,11 @@ template <class... A> static void Raise(Obj *o, int slot, A... a) {
     for (auto &s : sinks) ((void (*)(void *, A...))(*(void ***)s.second)[slot])(s.second, a...);
 }
 enum { EvConnect = 7, EvDisconnect, EvFinger, EvDoor, EvAlarm, EvAttTransactionEx };
+// What happens at the terminal reaches every connected object.
+template <class... A> static void RaiseAll(int slot, A... a) {
+    for (Obj *o : objects)
+        if (o->connected) Raise(o, slot, a...);
+}
 
 static HRESULT ObjQI(Obj *o, const uint8_t *iid, void **out) {
     if (Is(iid, IID_IUnknown) || Is(iid, IID_IDispatch) || Is(iid, IID_SDK)) *out = o;
@@ -296,8 +335,7 @@ static short SSR_GetUserInfo(Obj *o, CB no, BSTR *name, BSTR *password, int *pri
 static short ReadAllUserInfo(Obj *o, int *size) {
     NEED_CONNECTION;
     users.clear();
-    for (auto it = store.lower_bound("user/"); it != store.end() && it->first.compare(0, 5, "user/") == 0; ++it)
-        users.emplace_back(it->first.substr(5), it->second);
+    Each("user/", [](const std::string &key, Row &row) { users.emplace_back(key.substr(5), row); });
     nextUser = 0;
     *size = users.size();
     return 0;
@@ -405,10 +443,7 @@ static short DeleteUserFace(Obj *o, CB no) { return DeleteData(o, S(no), 0, "fac
 
 static short ClearAdministrator(Obj *o) {
     NEED_CONNECTION;
-    UserWrite([] {
-        for (auto it = store.lower_bound("user/"); it != store.end() && it->first.compare(0, 5, "user/") == 0; ++it)
-            it->second[Privilege] = "0";
-    });
+    UserWrite([] { Each("user/", [](const std::string &, Row &row) { row[Privilege] = "0"; }); });
     return 0;
 }
 static short ClearAllData(Obj *o) {
@@ -448,6 +483,135 @@ static short RestoreData(Obj *o, CB file) {
     return 0;
 }
 
+// ---- at the terminal: C functions for the tests and the example, playing the person there ----
+// Records "record/<n>": EnrollNo, Year, Month, Day, Hour, Minute, Second, VerifyMode, InOutMode, WorkCode.
+// Error cards "errorcard/<n>": CardNo, TimeStamp. Photos "photo/<n>": "success" or "fail", file name.
+static int alarm = 0;  // the alarm type set at the terminal; 0 when none is set
+
+extern "C" int standin_verify(const char *enrollNo, int verified, int verifyMode, int inOutMode, int workCode) {
+    if (Disabled()) return -4;
+    std::string no = enrollNo ? enrollNo : "";
+    if (no.empty()) return -3;
+    struct tm t = Clock();
+    Row *user = User(no);
+    bool valid = verified && user && (*user)[Enabled] == "1";
+    RaiseAll(EvFinger);
+    BSTR text = B(no);
+    RaiseAll(EvAttTransactionEx, text, valid ? 0 : 1, inOutMode, verifyMode, t.tm_year + 1900, t.tm_mon + 1, t.tm_mday, t.tm_hour, t.tm_min, t.tm_sec, workCode);
+    free((char *)text - 4);
+    if (valid) Append("record/", {no, N(t.tm_year + 1900), N(t.tm_mon + 1), N(t.tm_mday), N(t.tm_hour), N(t.tm_min), N(t.tm_sec), N(verifyMode), N(inOutMode), N(workCode)});
+    Append("photo/", {valid ? "success" : "fail", Stamp(t, "%Y%m%d%H%M%S-") + no + ".jpg"});
+    return 0;
+}
+
+extern "C" int standin_card(int cardNo) {
+    if (Disabled()) return -4;
+    std::string holder;
+    Each("user/", [&](const std::string &key, Row &row) {
+        if (holder.empty() && !row[Card].empty() && atoll(row[Card].c_str()) == cardNo) holder = key.substr(5);
+    });
+    if (!holder.empty()) return standin_verify(holder.c_str(), 1, 2 /* by card */, 0, 0);
+    Append("errorcard/", {N(cardNo), Stamp(Clock(), "%Y-%m-%d %H:%M:%S")});
+    return -2;
+}
+
+extern "C" int standin_alarm(int alarmType, int enrollNo, int verified) {
+    if (Disabled()) return -4;
+    alarm = alarmType;
+    RaiseAll(EvAlarm, alarmType, enrollNo, verified);
+    return 0;
+}
+
+extern "C" int standin_door(int eventType) {
+    if (Disabled()) return -4;
+    RaiseAll(EvDoor, eventType);
+    return 0;
+}
+
+// ---- records ----
+static int lastCount = 0;
+static std::vector<Row> records, errorCards;  // the snapshots that ReadGeneralLog and ReadErrorCard take
+static size_t nextRecord = 0, nextErrorCard = 0;
+
+static int SetLastCount(Obj *o, int count) { NEED_CONNECTION; lastCount = count; return 0; }
+static short ReadGeneralLog(Obj *o, int *size) {
+    NEED_CONNECTION;
+    records = Rows("record/");
+    records.erase(records.begin(), records.begin() + std::min<size_t>(std::max(lastCount, 0), records.size()));
+    nextRecord = 0;
+    *size = records.size();
+    return 0;
+}
+static short NextRecord(Obj *o, std::string *no, int *year, int *month, int *day, int *hour, int *minute, int *second, int *verifyMode, int *inOutMode, int *workCode) {
+    NEED_CONNECTION;
+    if (nextRecord >= records.size()) return -2;
+    Row &r = records[nextRecord++];
+    *no = r[0];
+    int *parts[] = {year, month, day, hour, minute, second, verifyMode, inOutMode, workCode};
+    for (int i = 0; i < 9; i++) *parts[i] = I(r[i + 1]);
+    return 0;
+}
+static short GetGeneralLog(Obj *o, int *no, int *year, int *month, int *day, int *hour, int *minute, int *second, int *verifyMode, int *inOutMode, int *workCode) {
+    std::string text;
+    short r = NextRecord(o, &text, year, month, day, hour, minute, second, verifyMode, inOutMode, workCode);
+    if (r == 0) *no = I(text);
+    return r;
+}
+static short SSR_GetGeneralLog(Obj *o, BSTR *no, int *year, int *month, int *day, int *hour, int *minute, int *second, int *verifyMode, int *inOutMode, int *workCode) {
+    std::string text;
+    short r = NextRecord(o, &text, year, month, day, hour, minute, second, verifyMode, inOutMode, workCode);
+    if (r == 0) Out(no, text);
+    return r;
+}
+static short DeleteGeneralLog(Obj *o) { NEED_CONNECTION; ErasePrefix("record/"); return 0; }
+static short ReadErrorCard(Obj *o) { NEED_CONNECTION; errorCards = Rows("errorcard/"); nextErrorCard = 0; return 0; }
+static short GetErrorCardData(Obj *o, int *card, BSTR *stamp) {
+    NEED_CONNECTION;
+    if (nextErrorCard >= errorCards.size()) return -2;
+    Row &r = errorCards[nextErrorCard++];
+    *card = I(r[0]);
+    Out(stamp, r[1]);
+    return 0;
+}
+static short ClearErrorCard(Obj *o) { NEED_CONNECTION; ErasePrefix("errorcard/"); return 0; }
+
+// Writes the photos of one kind as blank files into the folder and gives their names.
+static short Photos(Obj *o, const char *kind, CB folder, BSTR *names) {
+    NEED_CONNECTION;
+    std::string list;
+    for (Row &r : Rows("photo/")) {
+        if (r[0] != kind) continue;
+        if (!std::ofstream(S(folder) + "/" + r[1])) return -2;
+        list += (list.empty() ? "" : "\n") + r[1];
+    }
+    if (list.empty()) return -2;
+    Out(names, list);
+    return 0;
+}
+static short GetSuccessPhotos(Obj *o, CB folder, BSTR *names) { return Photos(o, "success", folder, names); }
+static short GetFailPhotos(Obj *o, CB folder, BSTR *names) { return Photos(o, "fail", folder, names); }
+
+static short GetDeviceStatus(Obj *o, int id, int *value) {
+    NEED_CONNECTION;
+    static const char *counted[] = {"user/", "user/", "template/", "face/", "record/", "errorcard/"};
+    if (id < 1 || id > 6) return -3;
+    *value = 0;
+    Each(counted[id - 1], [&](const std::string &, Row &row) { *value += id != 2 || I(row[Privilege]) > 0; });
+    return 0;
+}
+static short UnlockDoor(Obj *o, int delay) {
+    NEED_CONNECTION;
+    if (delay <= 0) return -3;
+    RaiseAll(EvDoor, 1);
+    return 0;
+}
+static short TurnOffAlarm(Obj *o) {
+    NEED_CONNECTION;
+    if (!alarm) return -2;
+    alarm = 0;
+    return 0;
+}
+
 // The table: slots 0-2 IUnknown, 3-6 IDispatch, then _DBioBridgeSDK in declaration order.
 // F: answered; W: not yet answered (-9).
 #define F(m) (void *)m,
@@ -457,27 +621,27 @@ static void *table[] = {
     F(AboutBox) W(ReadUserFile) W(GetUserFileData) W(PutUserFileData) W(WriteUserFile) W(ReadTemplateFile)
     W(GetTemplateFileData) W(PutTemplateFileData) W(WriteTemplateFile) F(Connect_TCPIP) F(Connect_COMM) F(Disconnect)
     F(EnableDevice) F(DisableDevice) F(GetSDKVersion) F(GetFirmwareVersion) W(GetDeviceInfo) W(SetDeviceInfo)
-    W(GetDeviceStatus) F(SetDeviceCommKey) W(GetDeviceTime) W(SetDeviceTime) W(SetDeviceTimeLocal) W(UnlockDoor)
+    F(GetDeviceStatus) F(SetDeviceCommKey) W(GetDeviceTime) W(SetDeviceTime) W(SetDeviceTimeLocal) F(UnlockDoor)
     F(BackupData) F(RestoreData) F(GetUserInfo) F(SetUserInfo) F(GetUserTemplate) F(SetUserTemplate) F(ReadAllUserInfo)
     F(GetAllUserInfo) F(DeleteUserData) F(DeleteUserTemplate) F(GetUserGroup) F(SetUserGroup) F(GetUserTimezone)
     F(SetUserTimezone) W(GetGroupTimezone) W(SetGroupTimezone) W(GetTimezoneInfo) W(SetTimezoneInfo) W(GetUnlockGroup)
-    W(SetUnlockGroup) W(ReadGeneralLog) W(GetGeneralLog) W(DeleteGeneralLog) F(ClearAllData) F(ClearAdministrator)
+    W(SetUnlockGroup) F(ReadGeneralLog) F(GetGeneralLog) F(DeleteGeneralLog) F(ClearAllData) F(ClearAdministrator)
     W(ReadTCMSv2) W(GetTCMSv2) W(ConvertFPToOFIS) W(ConvertFPToFT) W(DecryptLog) F(GetUserVerType) F(SetUserVerType)
     W(GetSMS) W(SetSMS) W(SetUserSMS) W(DeleteSMS) W(DeleteUserSMS) W(ClearSMS) W(ClearUserSMS) W(GetUserFileDataCard)
     W(PutUserFileDataCard) W(SSR_ReadUserFile) W(SSR_GetUserFileDataCard) W(SSR_PutUserFileDataCard) W(SSR_WriteUserFile)
-    W(SSR_GetGeneralLog) F(SSR_GetAllUserInfo) F(SSR_GetUserInfo) F(SSR_SetUserInfo) F(SSR_GetUserTemplate)
+    F(SSR_GetGeneralLog) F(SSR_GetAllUserInfo) F(SSR_GetUserInfo) F(SSR_SetUserInfo) F(SSR_GetUserTemplate)
     F(SSR_SetUserTemplate) F(SSR_DeleteUserData) F(SSR_DeleteUserTemplate) W(SSR_SetUnLockGroup) W(SSR_GetUnlockGroup)
     W(SSR_SetGroupTZ) W(SSR_GetGroupTimeZone) W(SSR_SetHoliday) W(SSR_GetHoliday) W(SSR_SetUserSMS) W(SSR_DeleteUserSMS)
     W(SSR_GetWorkCode) W(SSR_SetWorkCode) W(SSR_DeleteWorkCode) W(SSR_ClearWorkCode) F(GetCardNo) F(SetCardNo)
     W(GetSleep) W(SetSleep) W(GetPowerOff) W(SetPowerOff) W(GetPowerOn) W(SetPowerOn) F(GetPlatform) W(UploadPicture)
     W(UploadUserPhoto) W(UploadTheme) W(DeletePicture) W(DeleteUserPhoto) W(DownloadPicture) W(DownloadUserPhoto)
-    F(DisableDeviceWithTimeout) W(SetLastCount) W(ReadFinger10File) W(GetFinger10FileData) W(PutFinger10FileData)
-    W(WriteFinger10File) W(GetSuccessPhotos) W(GetFailPhotos) W(GetSysOption) F(RestartDevice) F(GetUserFace)
+    F(DisableDeviceWithTimeout) F(SetLastCount) W(ReadFinger10File) W(GetFinger10FileData) W(PutFinger10FileData)
+    W(WriteFinger10File) F(GetSuccessPhotos) F(GetFailPhotos) W(GetSysOption) F(RestartDevice) F(GetUserFace)
     F(SetUserFace) F(DeleteUserFace) F(Connect_USB) W(ReadFaceFile) W(GetFaceFileData) W(PutFaceFileData)
     W(WriteFaceFile) W(SetSubnetMask) W(GetSubnetMask) W(SetGateway) W(GetGateway) W(SetDeviceID) W(GetDeviceID)
-    W(SetAntipassback) W(GetAntipassback) W(SetAdminCardNumber) W(GetAdminCardNumber) W(TurnOffAlarm)
-    W(SetGroupTimezoneVerify) W(GetGroupTimezoneVerify) F(BeginBatchUpdate) F(BatchUpdate) W(ReadErrorCard)
-    W(GetErrorCardData) W(ClearErrorCard) F(IsTFT) F(GetEncodingCode) W(GetHostIp) W(SetEveryWeekTimeZone)
+    W(SetAntipassback) W(GetAntipassback) W(SetAdminCardNumber) W(GetAdminCardNumber) F(TurnOffAlarm)
+    W(SetGroupTimezoneVerify) W(GetGroupTimezoneVerify) F(BeginBatchUpdate) F(BatchUpdate) F(ReadErrorCard)
+    F(GetErrorCardData) F(ClearErrorCard) F(IsTFT) F(GetEncodingCode) W(GetHostIp) W(SetEveryWeekTimeZone)
     W(GetEveryWeekTimeZone) W(SetHolidayParam) W(GetHolidayParam) W(DeleteHolidayParam) W(SetGroupHolidayValid)
     W(GetGroupHolidayValid)};
 static_assert(sizeof(table) / sizeof(table[0]) == 7 + 151, "one slot for each member of _DBioBridgeSDK");

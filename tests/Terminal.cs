@@ -18,6 +18,12 @@ static class Terminal
         return sdk;
     }
 
+    // The person at the terminal, played through the stand-in's own functions.
+    [DllImport("ole32")] public static extern int standin_verify(string enrollNo, int verified, int verifyMode, int inOutMode, int workCode);
+    [DllImport("ole32")] public static extern int standin_card(int cardNo);
+    [DllImport("ole32")] public static extern int standin_alarm(int alarmType, int enrollNo, int verified);
+    [DllImport("ole32")] public static extern int standin_door(int eventType);
+
     /// <summary>
     /// The event provider that ComEventInterface names, created with the COM object: the one step
     /// of the runtime that Mono does not take when a handler is added on the class.
