@@ -4,6 +4,8 @@
 // every object it creates (see ../shared/standin.md). Each object keeps its own connection and
 // its own connection point for _DBioBridgeSDKEvents.
 #include <algorithm>
+#include <arpa/inet.h>
+#include <netdb.h>
 #include <cstdint>
 #include <cstdio>
 #include <cstdlib>
@@ -612,6 +614,157 @@ static short TurnOffAlarm(Obj *o) {
     return 0;
 }
 
+// ---- terminal settings: "setting/<member's name>", each one text field ----
+static short GetDeviceTime(Obj *o, int *year, int *month, int *day, int *hour, int *minute, int *second) {
+    NEED_CONNECTION;
+    struct tm t = Clock();
+    *year = t.tm_year + 1900, *month = t.tm_mon + 1, *day = t.tm_mday, *hour = t.tm_hour, *minute = t.tm_min, *second = t.tm_sec;
+    return 0;
+}
+static short SetDeviceTime(Obj *o, int year, int month, int day, int hour, int minute, int second) {
+    NEED_CONNECTION;
+    struct tm t = {};
+    t.tm_year = year - 1900, t.tm_mon = month - 1, t.tm_mday = day, t.tm_hour = hour, t.tm_min = minute, t.tm_sec = second, t.tm_isdst = -1;
+    time_t when = mktime(&t);  // normalizes parts out of range: they then differ from what was given
+    if (when == -1 || t.tm_year != year - 1900 || t.tm_mon != month - 1 || t.tm_mday != day || t.tm_hour != hour || t.tm_min != minute || t.tm_sec != second) return -3;
+    clockOffset = when - time(nullptr);
+    return 0;
+}
+static short SetDeviceTimeLocal(Obj *o) { NEED_CONNECTION; clockOffset = 0; return 0; }
+
+static short SetSetting(Obj *o, const std::string &name, const std::string &value) {
+    NEED_CONNECTION;
+    store["setting/" + name] = {value};
+    return 0;
+}
+static short GetSetting(Obj *o, const std::string &name, std::string *value) {
+    NEED_CONNECTION;
+    Row *row = Find("setting/" + name);
+    if (!row) return -2;
+    *value = (*row)[0];
+    return 0;
+}
+static short GetTextSetting(Obj *o, const char *name, BSTR *value) {
+    std::string v;
+    short r = GetSetting(o, name, &v);
+    if (!r) Out(value, v);
+    return r;
+}
+static short GetIntSetting(Obj *o, const std::string &name, int *value) {
+    std::string v;
+    short r = GetSetting(o, name, &v);
+    if (!r) *value = I(v);
+    return r;
+}
+static short SetDeviceInfo(Obj *o, int id, int value) { return SetSetting(o, "DeviceInfo" + N(id), N(value)); }
+static short GetDeviceInfo(Obj *o, int id, int *value) { return GetIntSetting(o, "DeviceInfo" + N(id), value); }
+static short SetSubnetMask(Obj *o, CB value) { return SetSetting(o, "SubnetMask", S(value)); }
+static short GetSubnetMask(Obj *o, BSTR *value) { return GetTextSetting(o, "SubnetMask", value); }
+static short SetGateway(Obj *o, CB value) { return SetSetting(o, "Gateway", S(value)); }
+static short GetGateway(Obj *o, BSTR *value) { return GetTextSetting(o, "Gateway", value); }
+static short SetDeviceID(Obj *o, CB value) { return SetSetting(o, "DeviceID", S(value)); }
+static short GetDeviceID(Obj *o, BSTR *value) { return GetTextSetting(o, "DeviceID", value); }
+static short SetAntipassback(Obj *o, CB value) { return SetSetting(o, "Antipassback", S(value)); }
+static short GetAntipassback(Obj *o, BSTR *value) { return GetTextSetting(o, "Antipassback", value); }
+static short SetAdminCardNumber(Obj *o, int value) { return SetSetting(o, "AdminCardNumber", N(value)); }
+static short GetAdminCardNumber(Obj *o, int *value) { return GetIntSetting(o, "AdminCardNumber", value); }
+static short GetSysOption(Obj *o, CB option, BSTR *value) {
+    NEED_CONNECTION;
+    std::string name = S(option);
+    if (name == "DeviceModel" || name == "DeviceNo") {
+        Out(value, name == "DeviceModel" ? o->model : N(o->deviceNo));
+        return 0;
+    }
+    return GetTextSetting(o, name.c_str(), value);
+}
+
+// The power schedule: "HH:MM".
+static int SetTimeSetting(Obj *o, const char *name, int hour, int minute) {
+    NEED_CONNECTION;
+    if (hour < 0 || hour > 23 || minute < 0 || minute > 59) return -3;
+    char text[8];
+    snprintf(text, sizeof text, "%02d:%02d", hour, minute);
+    return SetSetting(o, name, text);
+}
+static int GetTimeSetting(Obj *o, const char *name, int *hour, int *minute) {
+    std::string v;
+    short r = GetSetting(o, name, &v);
+    if (!r) sscanf(v.c_str(), "%d:%d", hour, minute);
+    return r;
+}
+static int SetSleep(Obj *o, int hour, int minute) { return SetTimeSetting(o, "Sleep", hour, minute); }
+static int GetSleep(Obj *o, int *hour, int *minute) { return GetTimeSetting(o, "Sleep", hour, minute); }
+static int SetPowerOff(Obj *o, int hour, int minute) { return SetTimeSetting(o, "PowerOff", hour, minute); }
+static int GetPowerOff(Obj *o, int *hour, int *minute) { return GetTimeSetting(o, "PowerOff", hour, minute); }
+static int SetPowerOn(Obj *o, int hour, int minute) { return SetTimeSetting(o, "PowerOn", hour, minute); }
+static int GetPowerOn(Obj *o, int *hour, int *minute) { return GetTimeSetting(o, "PowerOn", hour, minute); }
+
+// Resolves with this machine's resolver; DnsServer is not contacted.
+static short GetHostIp(Obj *, CB, CB host, BSTR *ip) {
+    std::string name = S(host);
+    if (name.empty()) return -3;
+    addrinfo hints = {}, *found = nullptr;
+    hints.ai_family = AF_INET;
+    if (getaddrinfo(name.c_str(), nullptr, &hints, &found) != 0) return -2;
+    char text[INET_ADDRSTRLEN];
+    inet_ntop(AF_INET, &((sockaddr_in *)found->ai_addr)->sin_addr, text, sizeof text);
+    freeaddrinfo(found);
+    Out(ip, text);
+    return 0;
+}
+
+// SMS "sms/<Id>": Tag, ValidMinutes, StartTime, Content; a user's link to one "usersms/<EnrollNo>/<Id>".
+static short GetSMS(Obj *o, int id, int *tag, int *minutes, BSTR *start, BSTR *content) {
+    NEED_CONNECTION;
+    Row *row = Find("sms/" + N(id));
+    if (!row) return -2;
+    *tag = I((*row)[0]), *minutes = I((*row)[1]);
+    Out(start, (*row)[2]);
+    Out(content, (*row)[3]);
+    return 0;
+}
+static short SetSMS(Obj *o, int id, int tag, int minutes, CB start, CB content) {
+    NEED_CONNECTION;
+    store["sms/" + N(id)] = {N(tag), N(minutes), S(start), S(content)};
+    return 0;
+}
+static short DeleteSMS(Obj *o, int id) {
+    NEED_CONNECTION;
+    if (!store.erase("sms/" + N(id))) return -2;
+    std::vector<std::string> links;
+    Each("usersms/", [&](const std::string &key, Row &) { if (key.substr(key.rfind('/') + 1) == N(id)) links.push_back(key); });
+    for (auto &key : links) store.erase(key);
+    return 0;
+}
+static short ClearSMS(Obj *o) { NEED_CONNECTION; ErasePrefix("sms/"); ErasePrefix("usersms/"); return 0; }
+static short ClearUserSMS(Obj *o) { NEED_CONNECTION; ErasePrefix("usersms/"); return 0; }
+static short LinkSMS(Obj *o, const std::string &no, int id) {
+    NEED_CONNECTION;
+    if (!User(no) || !Find("sms/" + N(id))) return -2;
+    store["usersms/" + no + "/" + N(id)] = {};
+    return 0;
+}
+static short UnlinkSMS(Obj *o, const std::string &no, int id) {
+    NEED_CONNECTION;
+    return store.erase("usersms/" + no + "/" + N(id)) ? 0 : -2;
+}
+static short SetUserSMS(Obj *o, int no, int id) { return LinkSMS(o, N(no), id); }
+static short SSR_SetUserSMS(Obj *o, CB no, int id) { return LinkSMS(o, S(no), id); }
+static short DeleteUserSMS(Obj *o, int no, int id) { return UnlinkSMS(o, N(no), id); }
+static short SSR_DeleteUserSMS(Obj *o, CB no, int id) { return UnlinkSMS(o, S(no), id); }
+
+// Work codes "workcode/<WorkId>": WorkDesc.
+static short SSR_SetWorkCode(Obj *o, int id, CB desc) { NEED_CONNECTION; store["workcode/" + N(id)] = {S(desc)}; return 0; }
+static short SSR_GetWorkCode(Obj *o, int id, BSTR *desc) {
+    NEED_CONNECTION;
+    Row *row = Find("workcode/" + N(id));
+    if (!row) return -2;
+    Out(desc, (*row)[0]);
+    return 0;
+}
+static short SSR_DeleteWorkCode(Obj *o, int id) { NEED_CONNECTION; return store.erase("workcode/" + N(id)) ? 0 : -2; }
+static short SSR_ClearWorkCode(Obj *o) { NEED_CONNECTION; ErasePrefix("workcode/"); return 0; }
+
 // The table: slots 0-2 IUnknown, 3-6 IDispatch, then _DBioBridgeSDK in declaration order.
 // F: answered; W: not yet answered (-9).
 #define F(m) (void *)m,
@@ -620,28 +773,28 @@ static void *table[] = {
     (void *)ObjQI, (void *)AddRef, (void *)Release, (void *)NotImpl, (void *)NotImpl, (void *)NotImpl, (void *)NotImpl,
     F(AboutBox) W(ReadUserFile) W(GetUserFileData) W(PutUserFileData) W(WriteUserFile) W(ReadTemplateFile)
     W(GetTemplateFileData) W(PutTemplateFileData) W(WriteTemplateFile) F(Connect_TCPIP) F(Connect_COMM) F(Disconnect)
-    F(EnableDevice) F(DisableDevice) F(GetSDKVersion) F(GetFirmwareVersion) W(GetDeviceInfo) W(SetDeviceInfo)
-    F(GetDeviceStatus) F(SetDeviceCommKey) W(GetDeviceTime) W(SetDeviceTime) W(SetDeviceTimeLocal) F(UnlockDoor)
+    F(EnableDevice) F(DisableDevice) F(GetSDKVersion) F(GetFirmwareVersion) F(GetDeviceInfo) F(SetDeviceInfo)
+    F(GetDeviceStatus) F(SetDeviceCommKey) F(GetDeviceTime) F(SetDeviceTime) F(SetDeviceTimeLocal) F(UnlockDoor)
     F(BackupData) F(RestoreData) F(GetUserInfo) F(SetUserInfo) F(GetUserTemplate) F(SetUserTemplate) F(ReadAllUserInfo)
     F(GetAllUserInfo) F(DeleteUserData) F(DeleteUserTemplate) F(GetUserGroup) F(SetUserGroup) F(GetUserTimezone)
     F(SetUserTimezone) W(GetGroupTimezone) W(SetGroupTimezone) W(GetTimezoneInfo) W(SetTimezoneInfo) W(GetUnlockGroup)
     W(SetUnlockGroup) F(ReadGeneralLog) F(GetGeneralLog) F(DeleteGeneralLog) F(ClearAllData) F(ClearAdministrator)
     W(ReadTCMSv2) W(GetTCMSv2) W(ConvertFPToOFIS) W(ConvertFPToFT) W(DecryptLog) F(GetUserVerType) F(SetUserVerType)
-    W(GetSMS) W(SetSMS) W(SetUserSMS) W(DeleteSMS) W(DeleteUserSMS) W(ClearSMS) W(ClearUserSMS) W(GetUserFileDataCard)
+    F(GetSMS) F(SetSMS) F(SetUserSMS) F(DeleteSMS) F(DeleteUserSMS) F(ClearSMS) F(ClearUserSMS) W(GetUserFileDataCard)
     W(PutUserFileDataCard) W(SSR_ReadUserFile) W(SSR_GetUserFileDataCard) W(SSR_PutUserFileDataCard) W(SSR_WriteUserFile)
     F(SSR_GetGeneralLog) F(SSR_GetAllUserInfo) F(SSR_GetUserInfo) F(SSR_SetUserInfo) F(SSR_GetUserTemplate)
     F(SSR_SetUserTemplate) F(SSR_DeleteUserData) F(SSR_DeleteUserTemplate) W(SSR_SetUnLockGroup) W(SSR_GetUnlockGroup)
-    W(SSR_SetGroupTZ) W(SSR_GetGroupTimeZone) W(SSR_SetHoliday) W(SSR_GetHoliday) W(SSR_SetUserSMS) W(SSR_DeleteUserSMS)
-    W(SSR_GetWorkCode) W(SSR_SetWorkCode) W(SSR_DeleteWorkCode) W(SSR_ClearWorkCode) F(GetCardNo) F(SetCardNo)
-    W(GetSleep) W(SetSleep) W(GetPowerOff) W(SetPowerOff) W(GetPowerOn) W(SetPowerOn) F(GetPlatform) W(UploadPicture)
+    W(SSR_SetGroupTZ) W(SSR_GetGroupTimeZone) W(SSR_SetHoliday) W(SSR_GetHoliday) F(SSR_SetUserSMS) F(SSR_DeleteUserSMS)
+    F(SSR_GetWorkCode) F(SSR_SetWorkCode) F(SSR_DeleteWorkCode) F(SSR_ClearWorkCode) F(GetCardNo) F(SetCardNo)
+    F(GetSleep) F(SetSleep) F(GetPowerOff) F(SetPowerOff) F(GetPowerOn) F(SetPowerOn) F(GetPlatform) W(UploadPicture)
     W(UploadUserPhoto) W(UploadTheme) W(DeletePicture) W(DeleteUserPhoto) W(DownloadPicture) W(DownloadUserPhoto)
     F(DisableDeviceWithTimeout) F(SetLastCount) W(ReadFinger10File) W(GetFinger10FileData) W(PutFinger10FileData)
-    W(WriteFinger10File) F(GetSuccessPhotos) F(GetFailPhotos) W(GetSysOption) F(RestartDevice) F(GetUserFace)
+    W(WriteFinger10File) F(GetSuccessPhotos) F(GetFailPhotos) F(GetSysOption) F(RestartDevice) F(GetUserFace)
     F(SetUserFace) F(DeleteUserFace) F(Connect_USB) W(ReadFaceFile) W(GetFaceFileData) W(PutFaceFileData)
-    W(WriteFaceFile) W(SetSubnetMask) W(GetSubnetMask) W(SetGateway) W(GetGateway) W(SetDeviceID) W(GetDeviceID)
-    W(SetAntipassback) W(GetAntipassback) W(SetAdminCardNumber) W(GetAdminCardNumber) F(TurnOffAlarm)
+    W(WriteFaceFile) F(SetSubnetMask) F(GetSubnetMask) F(SetGateway) F(GetGateway) F(SetDeviceID) F(GetDeviceID)
+    F(SetAntipassback) F(GetAntipassback) F(SetAdminCardNumber) F(GetAdminCardNumber) F(TurnOffAlarm)
     W(SetGroupTimezoneVerify) W(GetGroupTimezoneVerify) F(BeginBatchUpdate) F(BatchUpdate) F(ReadErrorCard)
-    F(GetErrorCardData) F(ClearErrorCard) F(IsTFT) F(GetEncodingCode) W(GetHostIp) W(SetEveryWeekTimeZone)
+    F(GetErrorCardData) F(ClearErrorCard) F(IsTFT) F(GetEncodingCode) F(GetHostIp) W(SetEveryWeekTimeZone)
     W(GetEveryWeekTimeZone) W(SetHolidayParam) W(GetHolidayParam) W(DeleteHolidayParam) W(SetGroupHolidayValid)
     W(GetGroupHolidayValid)};
 static_assert(sizeof(table) / sizeof(table[0]) == 7 + 151, "one slot for each member of _DBioBridgeSDK");
