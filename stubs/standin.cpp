@@ -632,30 +632,42 @@ static short SetDeviceTime(Obj *o, int year, int month, int day, int hour, int m
 }
 static short SetDeviceTimeLocal(Obj *o) { NEED_CONNECTION; clockOffset = 0; return 0; }
 
-static short SetSetting(Obj *o, const std::string &name, const std::string &value) {
+// A plain store that gives back what was set (never set: -2).
+static short Keep(Obj *o, const std::string &key, const Row &row) {
     NEED_CONNECTION;
-    store["setting/" + name] = {value};
+    store[key] = row;
     return 0;
 }
+static short Take(Obj *o, const std::string &key, Row *row) {
+    NEED_CONNECTION;
+    Row *kept = Find(key);
+    if (!kept) return -2;
+    *row = *kept;
+    return 0;
+}
+static short SetSetting(Obj *o, const std::string &name, const std::string &value) { return Keep(o, "setting/" + name, {value}); }
 static short GetSetting(Obj *o, const std::string &name, std::string *value) {
-    NEED_CONNECTION;
-    Row *row = Find("setting/" + name);
-    if (!row) return -2;
-    *value = (*row)[0];
-    return 0;
-}
-static short GetTextSetting(Obj *o, const char *name, BSTR *value) {
-    std::string v;
-    short r = GetSetting(o, name, &v);
-    if (!r) Out(value, v);
+    Row row;
+    short r = Take(o, "setting/" + name, &row);
+    if (!r) *value = row[0];
     return r;
 }
-static short GetIntSetting(Obj *o, const std::string &name, int *value) {
-    std::string v;
-    short r = GetSetting(o, name, &v);
-    if (!r) *value = I(v);
+static short GetTexts(Obj *o, const std::string &key, std::initializer_list<BSTR *> fields) {
+    Row row;
+    short r = Take(o, key, &row);
+    int i = 0;
+    if (!r) for (BSTR *field : fields) Out(field, row[i++]);
     return r;
 }
+static short GetInts(Obj *o, const std::string &key, std::initializer_list<int *> fields) {
+    Row row;
+    short r = Take(o, key, &row);
+    int i = 0;
+    if (!r) for (int *field : fields) *field = I(row[i++]);
+    return r;
+}
+static short GetTextSetting(Obj *o, const std::string &name, BSTR *value) { return GetTexts(o, "setting/" + name, {value}); }
+static short GetIntSetting(Obj *o, const std::string &name, int *value) { return GetInts(o, "setting/" + name, {value}); }
 static short SetDeviceInfo(Obj *o, int id, int value) { return SetSetting(o, "DeviceInfo" + N(id), N(value)); }
 static short GetDeviceInfo(Obj *o, int id, int *value) { return GetIntSetting(o, "DeviceInfo" + N(id), value); }
 static short SetSubnetMask(Obj *o, CB value) { return SetSetting(o, "SubnetMask", S(value)); }
@@ -675,7 +687,7 @@ static short GetSysOption(Obj *o, CB option, BSTR *value) {
         Out(value, name == "DeviceModel" ? o->model : N(o->deviceNo));
         return 0;
     }
-    return GetTextSetting(o, name.c_str(), value);
+    return GetTextSetting(o, name, value);
 }
 
 // The power schedule: "HH:MM".
@@ -715,19 +727,15 @@ static short GetHostIp(Obj *, CB, CB host, BSTR *ip) {
 
 // SMS "sms/<Id>": Tag, ValidMinutes, StartTime, Content; a user's link to one "usersms/<EnrollNo>/<Id>".
 static short GetSMS(Obj *o, int id, int *tag, int *minutes, BSTR *start, BSTR *content) {
-    NEED_CONNECTION;
-    Row *row = Find("sms/" + N(id));
-    if (!row) return -2;
-    *tag = I((*row)[0]), *minutes = I((*row)[1]);
-    Out(start, (*row)[2]);
-    Out(content, (*row)[3]);
+    Row row;
+    short r = Take(o, "sms/" + N(id), &row);
+    if (r) return r;
+    *tag = I(row[0]), *minutes = I(row[1]);
+    Out(start, row[2]);
+    Out(content, row[3]);
     return 0;
 }
-static short SetSMS(Obj *o, int id, int tag, int minutes, CB start, CB content) {
-    NEED_CONNECTION;
-    store["sms/" + N(id)] = {N(tag), N(minutes), S(start), S(content)};
-    return 0;
-}
+static short SetSMS(Obj *o, int id, int tag, int minutes, CB start, CB content) { return Keep(o, "sms/" + N(id), {N(tag), N(minutes), S(start), S(content)}); }
 static short DeleteSMS(Obj *o, int id) {
     NEED_CONNECTION;
     if (!store.erase("sms/" + N(id))) return -2;
@@ -754,16 +762,43 @@ static short DeleteUserSMS(Obj *o, int no, int id) { return UnlinkSMS(o, N(no), 
 static short SSR_DeleteUserSMS(Obj *o, CB no, int id) { return UnlinkSMS(o, S(no), id); }
 
 // Work codes "workcode/<WorkId>": WorkDesc.
-static short SSR_SetWorkCode(Obj *o, int id, CB desc) { NEED_CONNECTION; store["workcode/" + N(id)] = {S(desc)}; return 0; }
-static short SSR_GetWorkCode(Obj *o, int id, BSTR *desc) {
-    NEED_CONNECTION;
-    Row *row = Find("workcode/" + N(id));
-    if (!row) return -2;
-    Out(desc, (*row)[0]);
-    return 0;
-}
+static short SSR_SetWorkCode(Obj *o, int id, CB desc) { return Keep(o, "workcode/" + N(id), {S(desc)}); }
+static short SSR_GetWorkCode(Obj *o, int id, BSTR *desc) { return GetTexts(o, "workcode/" + N(id), {desc}); }
 static short SSR_DeleteWorkCode(Obj *o, int id) { NEED_CONNECTION; return store.erase("workcode/" + N(id)) ? 0 : -2; }
 static short SSR_ClearWorkCode(Obj *o) { NEED_CONNECTION; ErasePrefix("workcode/"); return 0; }
+
+// ---- access control: plain stores ----
+static short SetGroupTimezone(Obj *o, int group, CB tz) { return Keep(o, "grouptimezone/" + N(group), {S(tz)}); }
+static short GetGroupTimezone(Obj *o, int group, BSTR *tz) { return GetTexts(o, "grouptimezone/" + N(group), {tz}); }
+static short SetTimezoneInfo(Obj *o, int id, CB info) { return Keep(o, "timezone/" + N(id), {S(info)}); }
+static short GetTimezoneInfo(Obj *o, int id, BSTR *info) { return GetTexts(o, "timezone/" + N(id), {info}); }
+static short SetUnlockGroup(Obj *o, CB groups) { return SetSetting(o, "UnlockGroup", S(groups)); }
+static short GetUnlockGroup(Obj *o, BSTR *groups) { return GetTextSetting(o, "UnlockGroup", groups); }
+static short SSR_SetUnLockGroup(Obj *o, int comb, int g1, int g2, int g3, int g4, int g5) { return Keep(o, "unlockgroup/" + N(comb), {N(g1), N(g2), N(g3), N(g4), N(g5)}); }
+static short SSR_GetUnlockGroup(Obj *o, int comb, int *g1, int *g2, int *g3, int *g4, int *g5) { return GetInts(o, "unlockgroup/" + N(comb), {g1, g2, g3, g4, g5}); }
+static short SSR_SetGroupTZ(Obj *o, int group, int tz1, int tz2, int tz3, int holiday, int type) { return Keep(o, "grouptz/" + N(group), {N(tz1), N(tz2), N(tz3), N(holiday), N(type)}); }
+static short SSR_GetGroupTimeZone(Obj *o, int group, int *tz1, int *tz2, int *tz3, int *holiday, int *type) { return GetInts(o, "grouptz/" + N(group), {tz1, tz2, tz3, holiday, type}); }
+static short SetGroupTimezoneVerify(Obj *o, int group, CB tz, CB style) { return Keep(o, "grouptimezoneverify/" + N(group), {S(tz), S(style)}); }
+static short GetGroupTimezoneVerify(Obj *o, int group, BSTR *tz, BSTR *style) { return GetTexts(o, "grouptimezoneverify/" + N(group), {tz, style}); }
+static short SetEveryWeekTimeZone(Obj *o, int week, CB tz, CB style) { return Keep(o, "weektimezone/" + N(week), {S(tz), S(style)}); }
+static short GetEveryWeekTimeZone(Obj *o, int week, BSTR *tz, BSTR *style) { return GetTexts(o, "weektimezone/" + N(week), {tz, style}); }
+static short SetGroupHolidayValid(Obj *o, int group, int valid) { return Keep(o, "groupholiday/" + N(group), {N(valid)}); }
+static short GetGroupHolidayValid(Obj *o, int group, int *valid) { return GetInts(o, "groupholiday/" + N(group), {valid}); }
+
+// Holidays "holiday/<HolidayId>": BeginMonth, BeginDay, EndMonth, EndDay, TimezoneId; both forms see the same one.
+static bool DayOfYear(int month, int day) {
+    static const int days[] = {31, 29, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31};
+    return month >= 1 && month <= 12 && day >= 1 && day <= days[month - 1];
+}
+static short SSR_SetHoliday(Obj *o, int id, int beginMonth, int beginDay, int endMonth, int endDay, int tz) {
+    NEED_CONNECTION;
+    if (!DayOfYear(beginMonth, beginDay) || !DayOfYear(endMonth, endDay)) return -3;
+    return Keep(o, "holiday/" + N(id), {N(beginMonth), N(beginDay), N(endMonth), N(endDay), N(tz)});
+}
+static short SSR_GetHoliday(Obj *o, int id, int *beginMonth, int *beginDay, int *endMonth, int *endDay, int *tz) { return GetInts(o, "holiday/" + N(id), {beginMonth, beginDay, endMonth, endDay, tz}); }
+static short SetHolidayParam(Obj *o, int id, int tz, int startMonth, int startDay, int endMonth, int endDay) { return SSR_SetHoliday(o, id, startMonth, startDay, endMonth, endDay, tz); }
+static short GetHolidayParam(Obj *o, int id, int *tz, int *startMonth, int *startDay, int *endMonth, int *endDay) { return SSR_GetHoliday(o, id, startMonth, startDay, endMonth, endDay, tz); }
+static short DeleteHolidayParam(Obj *o, int id) { NEED_CONNECTION; return store.erase("holiday/" + N(id)) ? 0 : -2; }
 
 // The table: slots 0-2 IUnknown, 3-6 IDispatch, then _DBioBridgeSDK in declaration order.
 // F: answered; W: not yet answered (-9).
@@ -777,14 +812,14 @@ static void *table[] = {
     F(GetDeviceStatus) F(SetDeviceCommKey) F(GetDeviceTime) F(SetDeviceTime) F(SetDeviceTimeLocal) F(UnlockDoor)
     F(BackupData) F(RestoreData) F(GetUserInfo) F(SetUserInfo) F(GetUserTemplate) F(SetUserTemplate) F(ReadAllUserInfo)
     F(GetAllUserInfo) F(DeleteUserData) F(DeleteUserTemplate) F(GetUserGroup) F(SetUserGroup) F(GetUserTimezone)
-    F(SetUserTimezone) W(GetGroupTimezone) W(SetGroupTimezone) W(GetTimezoneInfo) W(SetTimezoneInfo) W(GetUnlockGroup)
-    W(SetUnlockGroup) F(ReadGeneralLog) F(GetGeneralLog) F(DeleteGeneralLog) F(ClearAllData) F(ClearAdministrator)
+    F(SetUserTimezone) F(GetGroupTimezone) F(SetGroupTimezone) F(GetTimezoneInfo) F(SetTimezoneInfo) F(GetUnlockGroup)
+    F(SetUnlockGroup) F(ReadGeneralLog) F(GetGeneralLog) F(DeleteGeneralLog) F(ClearAllData) F(ClearAdministrator)
     W(ReadTCMSv2) W(GetTCMSv2) W(ConvertFPToOFIS) W(ConvertFPToFT) W(DecryptLog) F(GetUserVerType) F(SetUserVerType)
     F(GetSMS) F(SetSMS) F(SetUserSMS) F(DeleteSMS) F(DeleteUserSMS) F(ClearSMS) F(ClearUserSMS) W(GetUserFileDataCard)
     W(PutUserFileDataCard) W(SSR_ReadUserFile) W(SSR_GetUserFileDataCard) W(SSR_PutUserFileDataCard) W(SSR_WriteUserFile)
     F(SSR_GetGeneralLog) F(SSR_GetAllUserInfo) F(SSR_GetUserInfo) F(SSR_SetUserInfo) F(SSR_GetUserTemplate)
-    F(SSR_SetUserTemplate) F(SSR_DeleteUserData) F(SSR_DeleteUserTemplate) W(SSR_SetUnLockGroup) W(SSR_GetUnlockGroup)
-    W(SSR_SetGroupTZ) W(SSR_GetGroupTimeZone) W(SSR_SetHoliday) W(SSR_GetHoliday) F(SSR_SetUserSMS) F(SSR_DeleteUserSMS)
+    F(SSR_SetUserTemplate) F(SSR_DeleteUserData) F(SSR_DeleteUserTemplate) F(SSR_SetUnLockGroup) F(SSR_GetUnlockGroup)
+    F(SSR_SetGroupTZ) F(SSR_GetGroupTimeZone) F(SSR_SetHoliday) F(SSR_GetHoliday) F(SSR_SetUserSMS) F(SSR_DeleteUserSMS)
     F(SSR_GetWorkCode) F(SSR_SetWorkCode) F(SSR_DeleteWorkCode) F(SSR_ClearWorkCode) F(GetCardNo) F(SetCardNo)
     F(GetSleep) F(SetSleep) F(GetPowerOff) F(SetPowerOff) F(GetPowerOn) F(SetPowerOn) F(GetPlatform) W(UploadPicture)
     W(UploadUserPhoto) W(UploadTheme) W(DeletePicture) W(DeleteUserPhoto) W(DownloadPicture) W(DownloadUserPhoto)
@@ -793,10 +828,10 @@ static void *table[] = {
     F(SetUserFace) F(DeleteUserFace) F(Connect_USB) W(ReadFaceFile) W(GetFaceFileData) W(PutFaceFileData)
     W(WriteFaceFile) F(SetSubnetMask) F(GetSubnetMask) F(SetGateway) F(GetGateway) F(SetDeviceID) F(GetDeviceID)
     F(SetAntipassback) F(GetAntipassback) F(SetAdminCardNumber) F(GetAdminCardNumber) F(TurnOffAlarm)
-    W(SetGroupTimezoneVerify) W(GetGroupTimezoneVerify) F(BeginBatchUpdate) F(BatchUpdate) F(ReadErrorCard)
-    F(GetErrorCardData) F(ClearErrorCard) F(IsTFT) F(GetEncodingCode) F(GetHostIp) W(SetEveryWeekTimeZone)
-    W(GetEveryWeekTimeZone) W(SetHolidayParam) W(GetHolidayParam) W(DeleteHolidayParam) W(SetGroupHolidayValid)
-    W(GetGroupHolidayValid)};
+    F(SetGroupTimezoneVerify) F(GetGroupTimezoneVerify) F(BeginBatchUpdate) F(BatchUpdate) F(ReadErrorCard)
+    F(GetErrorCardData) F(ClearErrorCard) F(IsTFT) F(GetEncodingCode) F(GetHostIp) F(SetEveryWeekTimeZone)
+    F(GetEveryWeekTimeZone) F(SetHolidayParam) F(GetHolidayParam) F(DeleteHolidayParam) F(SetGroupHolidayValid)
+    F(GetGroupHolidayValid)};
 static_assert(sizeof(table) / sizeof(table[0]) == 7 + 151, "one slot for each member of _DBioBridgeSDK");
 
 extern "C" HRESULT CoCreateInstance(const uint8_t *clsid, void *, uint32_t, const uint8_t *iid, void **out) {
