@@ -13,6 +13,7 @@
 #include <ctime>
 #include <fstream>
 #include <functional>
+#include <iterator>
 #include <map>
 #include <string>
 #include <vector>
@@ -260,7 +261,6 @@ static void *pointTable[] = {(void *)PointQI, (void *)AddRef, (void *)Release, (
 
 // ---- members of _DBioBridgeSDK ----
 #define NEED_CONNECTION if (!o->connected) return -1
-static short NotYet() { return -9; }
 
 static void AboutBox(Obj *) { puts("BioBridgeSDK terminal stand-in (stubs/standin.cpp): a simulated terminal in memory"); fflush(stdout); }
 
@@ -614,6 +614,14 @@ static short TurnOffAlarm(Obj *o) {
     return 0;
 }
 
+// Whether the parts form a valid local date and time, which is then *when.
+static bool ValidTime(int year, int month, int day, int hour, int minute, int second, time_t *when) {
+    struct tm t = {};
+    t.tm_year = year - 1900, t.tm_mon = month - 1, t.tm_mday = day, t.tm_hour = hour, t.tm_min = minute, t.tm_sec = second, t.tm_isdst = -1;
+    *when = mktime(&t);  // normalizes parts out of range: they then differ from what was given
+    return *when != -1 && t.tm_year == year - 1900 && t.tm_mon == month - 1 && t.tm_mday == day && t.tm_hour == hour && t.tm_min == minute && t.tm_sec == second;
+}
+
 // ---- terminal settings: "setting/<member's name>", each one text field ----
 static short GetDeviceTime(Obj *o, int *year, int *month, int *day, int *hour, int *minute, int *second) {
     NEED_CONNECTION;
@@ -623,10 +631,8 @@ static short GetDeviceTime(Obj *o, int *year, int *month, int *day, int *hour, i
 }
 static short SetDeviceTime(Obj *o, int year, int month, int day, int hour, int minute, int second) {
     NEED_CONNECTION;
-    struct tm t = {};
-    t.tm_year = year - 1900, t.tm_mon = month - 1, t.tm_mday = day, t.tm_hour = hour, t.tm_min = minute, t.tm_sec = second, t.tm_isdst = -1;
-    time_t when = mktime(&t);  // normalizes parts out of range: they then differ from what was given
-    if (when == -1 || t.tm_year != year - 1900 || t.tm_mon != month - 1 || t.tm_mday != day || t.tm_hour != hour || t.tm_min != minute || t.tm_sec != second) return -3;
+    time_t when;
+    if (!ValidTime(year, month, day, hour, minute, second, &when)) return -3;
     clockOffset = when - time(nullptr);
     return 0;
 }
@@ -800,33 +806,194 @@ static short SetHolidayParam(Obj *o, int id, int tz, int startMonth, int startDa
 static short GetHolidayParam(Obj *o, int id, int *tz, int *startMonth, int *startDay, int *endMonth, int *endDay) { return SSR_GetHoliday(o, id, startMonth, startDay, endMonth, endDay, tz); }
 static short DeleteHolidayParam(Obj *o, int id) { NEED_CONNECTION; return store.erase("holiday/" + N(id)) ? 0 : -2; }
 
+// ---- exchange files: UTF-8, a record a line, fields separated by tabs ----
+// User file: EnrollNo, Name, Password, Privilege, TZgrp, TZstr, CardNo. Template and Finger10 files:
+// EnrollNo, EnrollId, EnrollData. Face file: EnrollNo, FaceData.
+struct Exchange {
+    std::vector<Row> pending, loaded;  // what Put adds and Write writes; what Read loads and Get gives
+    size_t next = 0;
+};
+static Exchange userFile, templateFile, finger10File, faceFile;
+
+static short Write(Exchange &file, CB name) {
+    if (!WriteLines(S(name), file.pending)) return -2;
+    file.pending.clear();
+    return 0;
+}
+static short Read(Exchange &file, CB name) {
+    file.next = 0;
+    return ReadLines(S(name), file.loaded) ? 0 : -2;
+}
+static Row *Next(Exchange &file, size_t fields) {
+    if (file.next >= file.loaded.size()) return nullptr;
+    Row *row = &file.loaded[file.next++];
+    row->resize(fields);
+    return row;
+}
+
+static short ReadUserFile(Obj *, CB name) { return Read(userFile, name); }
+static short WriteUserFile(Obj *, CB name) { return Write(userFile, name); }
+static short PutUserFileDataCard(Obj *, int no, CB name, CB password, int privilege, int tzGroup, CB tz, CB card, int) {
+    userFile.pending.push_back({N(no), S(name), S(password), N(privilege), N(tzGroup), S(tz), S(card)});
+    return 0;
+}
+static short PutUserFileData(Obj *o, int no, CB name, CB password, int privilege, int tzGroup, CB tz, int size) {
+    return PutUserFileDataCard(o, no, name, password, privilege, tzGroup, tz, nullptr, size);
+}
+static short GetUserFileDataCard(Obj *, int *no, BSTR *name, BSTR *password, int *privilege, int *tzGroup, BSTR *tz, BSTR *card) {
+    Row *row = Next(userFile, 7);
+    if (!row) return -2;
+    *no = I((*row)[0]), *privilege = I((*row)[3]), *tzGroup = I((*row)[4]);
+    Out(name, (*row)[1]);
+    Out(password, (*row)[2]);
+    Out(tz, (*row)[5]);
+    if (card) Out(card, (*row)[6]);
+    return 0;
+}
+static short GetUserFileData(Obj *o, int *no, BSTR *name, BSTR *password, int *privilege, int *tzGroup, BSTR *tz) {
+    return GetUserFileDataCard(o, no, name, password, privilege, tzGroup, tz, nullptr);
+}
+static auto &SSR_ReadUserFile = ReadUserFile;
+static auto &SSR_WriteUserFile = WriteUserFile;
+static auto &SSR_PutUserFileDataCard = PutUserFileDataCard;
+static auto &SSR_GetUserFileDataCard = GetUserFileDataCard;
+
+static short PutFingers(Exchange &file, int no, int id, CB data, int size) {
+    if (size != Len(data)) return -3;
+    file.pending.push_back({N(no), N(id), S(data)});
+    return 0;
+}
+static short GetFingers(Exchange &file, int *no, int *id, BSTR *data) {
+    Row *row = Next(file, 3);
+    if (!row) return -2;
+    *no = I((*row)[0]), *id = I((*row)[1]);
+    Out(data, (*row)[2]);
+    return 0;
+}
+static short ReadTemplateFile(Obj *, CB name) { return Read(templateFile, name); }
+static short WriteTemplateFile(Obj *, CB name) { return Write(templateFile, name); }
+static short PutTemplateFileData(Obj *, int no, int id, CB data, int size) { return PutFingers(templateFile, no, id, data, size); }
+static short GetTemplateFileData(Obj *, int *no, int *id, BSTR *data) { return GetFingers(templateFile, no, id, data); }
+static short ReadFinger10File(Obj *, CB name) { return Read(finger10File, name); }
+static short WriteFinger10File(Obj *, CB name) { return Write(finger10File, name); }
+static short PutFinger10FileData(Obj *, int no, int id, CB data, int size) { return PutFingers(finger10File, no, id, data, size); }
+static short GetFinger10FileData(Obj *, int *no, int *id, BSTR *data) { return GetFingers(finger10File, no, id, data); }
+
+static short ReadFaceFile(Obj *, CB name) { return Read(faceFile, name); }
+static short WriteFaceFile(Obj *, CB name) { return Write(faceFile, name); }
+static short PutFaceFileData(Obj *, int no, CB data, int size) {
+    if (size != Len(data)) return -3;
+    faceFile.pending.push_back({N(no), S(data)});
+    return 0;
+}
+static short GetFaceFileData(Obj *, int *no, BSTR *data) {
+    Row *row = Next(faceFile, 2);
+    if (!row) return -2;
+    *no = I((*row)[0]);
+    Out(data, (*row)[1]);
+    return 0;
+}
+
+// ---- pictures: "picture/<name>", "userphoto/<name>", "theme/<name>", each the file's bytes ----
+static std::string BaseName(const std::string &path) { return path.substr(path.find_last_of('/') + 1); }
+static short Upload(Obj *o, const char *kind, CB file) {
+    NEED_CONNECTION;
+    std::ifstream in(S(file), std::ios::binary);
+    if (!in) return -2;
+    store[kind + BaseName(S(file))] = {std::string(std::istreambuf_iterator<char>(in), {})};
+    return 0;
+}
+static short DeletePictureOf(Obj *o, const char *kind, CB file) {
+    NEED_CONNECTION;
+    return store.erase(kind + BaseName(S(file))) ? 0 : -2;
+}
+static short Download(Obj *o, const char *kind, CB file, CB folder) {
+    NEED_CONNECTION;
+    Row *row = Find(kind + BaseName(S(file)));
+    if (!row) return -2;
+    std::ofstream out(S(folder) + "/" + BaseName(S(file)), std::ios::binary | std::ios::trunc);
+    out << (*row)[0];
+    return out ? 0 : -2;
+}
+static short UploadPicture(Obj *o, CB file) { return Upload(o, "picture/", file); }
+static short DeletePicture(Obj *o, CB file) { return DeletePictureOf(o, "picture/", file); }
+static short DownloadPicture(Obj *o, CB file, CB folder) { return Download(o, "picture/", file, folder); }
+static short UploadUserPhoto(Obj *o, CB file) { return Upload(o, "userphoto/", file); }
+static short DeleteUserPhoto(Obj *o, CB file) { return DeletePictureOf(o, "userphoto/", file); }
+static short DownloadUserPhoto(Obj *o, CB file, CB folder) { return Download(o, "userphoto/", file, folder); }
+static short UploadTheme(Obj *o, CB file) { return Upload(o, "theme/", file); }
+
+// ---- what the stand-in only passes through ----
+static int ConvertFPToOFIS(Obj *, CB data, BSTR *converted, int *size) {
+    Out(converted, S(data));
+    *size = Len(data);
+    return 0;
+}
+static auto &ConvertFPToFT = ConvertFPToOFIS;
+static int DecryptLog(Obj *, CB encrypted, BSTR *decrypted) { Out(decrypted, S(encrypted)); return 0; }
+
+// The report: DirPath/report.txt, 22 tab-separated fields in GetTCMSv2's order, Date (the 7th) as yyyy-MM-dd.
+static std::vector<Row> report;
+static size_t nextReportRow = 0;
+static bool ValidDate(const std::string &text) {
+    int year, month, day, end = 0;
+    time_t when;
+    return text.size() == 10 && text[4] == '-' && text[7] == '-' && sscanf(text.c_str(), "%4d-%2d-%2d%n", &year, &month, &day, &end) == 3 && end == 10 &&
+           ValidTime(year, month, day, 12, 0, 0, &when);
+}
+static short ReadTCMSv2(Obj *, CB folder, CB dateFrom, CB dateTo, int *size) {
+    std::string from = S(dateFrom), to = S(dateTo);
+    if (!ValidDate(from) || !ValidDate(to)) return -3;
+    std::vector<Row> rows;
+    if (!ReadLines(S(folder) + "/report.txt", rows)) return -2;
+    report.clear();
+    for (Row &row : rows) {
+        row.resize(22);
+        if (row[6] >= from && row[6] <= to) report.push_back(row);
+    }
+    nextReportRow = 0;
+    *size = report.size();
+    return 0;
+}
+static short GetTCMSv2(Obj *, BSTR *f0, BSTR *f1, BSTR *f2, BSTR *f3, BSTR *f4, BSTR *f5, BSTR *f6, BSTR *f7, BSTR *f8, BSTR *f9, BSTR *f10,
+                       BSTR *f11, BSTR *f12, BSTR *f13, BSTR *f14, BSTR *f15, double *work, double *overtime, double *diffOt, double *shortTime,
+                       BSTR *leaveType, BSTR *remark) {
+    if (nextReportRow >= report.size()) return -2;
+    Row &row = report[nextReportRow++];
+    BSTR *texts[] = {f0, f1, f2, f3, f4, f5, f6, f7, f8, f9, f10, f11, f12, f13, f14, f15};
+    for (int i = 0; i < 16; i++) Out(texts[i], row[i]);
+    double *numbers[] = {work, overtime, diffOt, shortTime};
+    for (int i = 0; i < 4; i++) *numbers[i] = strtod(row[16 + i].c_str(), nullptr);
+    Out(leaveType, row[20]);
+    Out(remark, row[21]);
+    return 0;
+}
+
 // The table: slots 0-2 IUnknown, 3-6 IDispatch, then _DBioBridgeSDK in declaration order.
-// F: answered; W: not yet answered (-9).
 #define F(m) (void *)m,
-#define W(m) (void *)NotYet,
 static void *table[] = {
     (void *)ObjQI, (void *)AddRef, (void *)Release, (void *)NotImpl, (void *)NotImpl, (void *)NotImpl, (void *)NotImpl,
-    F(AboutBox) W(ReadUserFile) W(GetUserFileData) W(PutUserFileData) W(WriteUserFile) W(ReadTemplateFile)
-    W(GetTemplateFileData) W(PutTemplateFileData) W(WriteTemplateFile) F(Connect_TCPIP) F(Connect_COMM) F(Disconnect)
+    F(AboutBox) F(ReadUserFile) F(GetUserFileData) F(PutUserFileData) F(WriteUserFile) F(ReadTemplateFile)
+    F(GetTemplateFileData) F(PutTemplateFileData) F(WriteTemplateFile) F(Connect_TCPIP) F(Connect_COMM) F(Disconnect)
     F(EnableDevice) F(DisableDevice) F(GetSDKVersion) F(GetFirmwareVersion) F(GetDeviceInfo) F(SetDeviceInfo)
     F(GetDeviceStatus) F(SetDeviceCommKey) F(GetDeviceTime) F(SetDeviceTime) F(SetDeviceTimeLocal) F(UnlockDoor)
     F(BackupData) F(RestoreData) F(GetUserInfo) F(SetUserInfo) F(GetUserTemplate) F(SetUserTemplate) F(ReadAllUserInfo)
     F(GetAllUserInfo) F(DeleteUserData) F(DeleteUserTemplate) F(GetUserGroup) F(SetUserGroup) F(GetUserTimezone)
     F(SetUserTimezone) F(GetGroupTimezone) F(SetGroupTimezone) F(GetTimezoneInfo) F(SetTimezoneInfo) F(GetUnlockGroup)
     F(SetUnlockGroup) F(ReadGeneralLog) F(GetGeneralLog) F(DeleteGeneralLog) F(ClearAllData) F(ClearAdministrator)
-    W(ReadTCMSv2) W(GetTCMSv2) W(ConvertFPToOFIS) W(ConvertFPToFT) W(DecryptLog) F(GetUserVerType) F(SetUserVerType)
-    F(GetSMS) F(SetSMS) F(SetUserSMS) F(DeleteSMS) F(DeleteUserSMS) F(ClearSMS) F(ClearUserSMS) W(GetUserFileDataCard)
-    W(PutUserFileDataCard) W(SSR_ReadUserFile) W(SSR_GetUserFileDataCard) W(SSR_PutUserFileDataCard) W(SSR_WriteUserFile)
+    F(ReadTCMSv2) F(GetTCMSv2) F(ConvertFPToOFIS) F(ConvertFPToFT) F(DecryptLog) F(GetUserVerType) F(SetUserVerType)
+    F(GetSMS) F(SetSMS) F(SetUserSMS) F(DeleteSMS) F(DeleteUserSMS) F(ClearSMS) F(ClearUserSMS) F(GetUserFileDataCard)
+    F(PutUserFileDataCard) F(SSR_ReadUserFile) F(SSR_GetUserFileDataCard) F(SSR_PutUserFileDataCard) F(SSR_WriteUserFile)
     F(SSR_GetGeneralLog) F(SSR_GetAllUserInfo) F(SSR_GetUserInfo) F(SSR_SetUserInfo) F(SSR_GetUserTemplate)
     F(SSR_SetUserTemplate) F(SSR_DeleteUserData) F(SSR_DeleteUserTemplate) F(SSR_SetUnLockGroup) F(SSR_GetUnlockGroup)
     F(SSR_SetGroupTZ) F(SSR_GetGroupTimeZone) F(SSR_SetHoliday) F(SSR_GetHoliday) F(SSR_SetUserSMS) F(SSR_DeleteUserSMS)
     F(SSR_GetWorkCode) F(SSR_SetWorkCode) F(SSR_DeleteWorkCode) F(SSR_ClearWorkCode) F(GetCardNo) F(SetCardNo)
-    F(GetSleep) F(SetSleep) F(GetPowerOff) F(SetPowerOff) F(GetPowerOn) F(SetPowerOn) F(GetPlatform) W(UploadPicture)
-    W(UploadUserPhoto) W(UploadTheme) W(DeletePicture) W(DeleteUserPhoto) W(DownloadPicture) W(DownloadUserPhoto)
-    F(DisableDeviceWithTimeout) F(SetLastCount) W(ReadFinger10File) W(GetFinger10FileData) W(PutFinger10FileData)
-    W(WriteFinger10File) F(GetSuccessPhotos) F(GetFailPhotos) F(GetSysOption) F(RestartDevice) F(GetUserFace)
-    F(SetUserFace) F(DeleteUserFace) F(Connect_USB) W(ReadFaceFile) W(GetFaceFileData) W(PutFaceFileData)
-    W(WriteFaceFile) F(SetSubnetMask) F(GetSubnetMask) F(SetGateway) F(GetGateway) F(SetDeviceID) F(GetDeviceID)
+    F(GetSleep) F(SetSleep) F(GetPowerOff) F(SetPowerOff) F(GetPowerOn) F(SetPowerOn) F(GetPlatform) F(UploadPicture)
+    F(UploadUserPhoto) F(UploadTheme) F(DeletePicture) F(DeleteUserPhoto) F(DownloadPicture) F(DownloadUserPhoto)
+    F(DisableDeviceWithTimeout) F(SetLastCount) F(ReadFinger10File) F(GetFinger10FileData) F(PutFinger10FileData)
+    F(WriteFinger10File) F(GetSuccessPhotos) F(GetFailPhotos) F(GetSysOption) F(RestartDevice) F(GetUserFace)
+    F(SetUserFace) F(DeleteUserFace) F(Connect_USB) F(ReadFaceFile) F(GetFaceFileData) F(PutFaceFileData)
+    F(WriteFaceFile) F(SetSubnetMask) F(GetSubnetMask) F(SetGateway) F(GetGateway) F(SetDeviceID) F(GetDeviceID)
     F(SetAntipassback) F(GetAntipassback) F(SetAdminCardNumber) F(GetAdminCardNumber) F(TurnOffAlarm)
     F(SetGroupTimezoneVerify) F(GetGroupTimezoneVerify) F(BeginBatchUpdate) F(BatchUpdate) F(ReadErrorCard)
     F(GetErrorCardData) F(ClearErrorCard) F(IsTFT) F(GetEncodingCode) F(GetHostIp) F(SetEveryWeekTimeZone)
