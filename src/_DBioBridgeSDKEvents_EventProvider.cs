@@ -43,7 +43,8 @@ namespace BioBridgeSDKLib
         {
             lock (this)
             {
-                int index = m_aEventSinkHelpers.FindIndex(sink => Equals(joined(sink), handler));
+                // A sink of another event holds null here, so removing null must match nothing.
+                int index = handler == null ? -1 : m_aEventSinkHelpers.FindIndex(sink => Equals(joined(sink), handler));
                 if (index < 0)
                 {
                     return;

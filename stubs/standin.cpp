@@ -497,12 +497,12 @@ extern "C" int standin_verify(const char *enrollNo, int verified, int verifyMode
     struct tm t = Clock();
     Row *user = User(no);
     bool valid = verified && user && (*user)[Enabled] == "1";
+    if (valid) Append("record/", {no, N(t.tm_year + 1900), N(t.tm_mon + 1), N(t.tm_mday), N(t.tm_hour), N(t.tm_min), N(t.tm_sec), N(verifyMode), N(inOutMode), N(workCode)});
+    Append("photo/", {valid ? "success" : "fail", Stamp(t, "%Y%m%d%H%M%S-") + no + ".jpg"});
     RaiseAll(EvFinger);
     BSTR text = B(no);
     RaiseAll(EvAttTransactionEx, text, valid ? 0 : 1, inOutMode, verifyMode, t.tm_year + 1900, t.tm_mon + 1, t.tm_mday, t.tm_hour, t.tm_min, t.tm_sec, workCode);
     free((char *)text - 4);
-    if (valid) Append("record/", {no, N(t.tm_year + 1900), N(t.tm_mon + 1), N(t.tm_mday), N(t.tm_hour), N(t.tm_min), N(t.tm_sec), N(verifyMode), N(inOutMode), N(workCode)});
-    Append("photo/", {valid ? "success" : "fail", Stamp(t, "%Y%m%d%H%M%S-") + no + ".jpg"});
     return 0;
 }
 
