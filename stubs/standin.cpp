@@ -295,6 +295,20 @@ static short GetPlatform(Obj *o, BSTR *v) { NEED_CONNECTION; Out(v, "stand-in");
 static short GetEncodingCode(Obj *o, BSTR *v) { NEED_CONNECTION; Out(v, "UTF-8"); return 0; }
 static short IsTFT(Obj *o) { NEED_CONNECTION; return 1; }
 
+// A plain store that gives back what was set (never set: -2).
+static short Keep(Obj *o, const std::string &key, const Row &row) {
+    NEED_CONNECTION;
+    store[key] = row;
+    return 0;
+}
+static short Take(Obj *o, const std::string &key, Row *row) {
+    NEED_CONNECTION;
+    Row *kept = Find(key);
+    if (!kept) return -2;
+    *row = *kept;
+    return 0;
+}
+
 // ---- users ----
 static short SetUser(Obj *o, const std::string &no, CB name, CB password, int privilege, short enabled) {
     NEED_CONNECTION;
@@ -311,16 +325,19 @@ static short SetUser(Obj *o, const std::string &no, CB name, CB password, int pr
     });
     return 0;
 }
+// Hands out a user read by GetUserInfo or GetAllUserInfo, whose card GetCardNo then gives.
+static short GiveUser(const Row &row, BSTR *name, BSTR *password, int *privilege, short *enabled) {
+    Out(name, row[Name]);
+    Out(password, row[Password]);
+    *privilege = I(row[Privilege]);
+    *enabled = row[Enabled] == "1" ? -1 : 0;
+    cardOfUserReadLast = row[Card];
+    return 0;
+}
 static short GetUser(Obj *o, const std::string &no, BSTR *name, BSTR *password, int *privilege, short *enabled) {
     NEED_CONNECTION;
     Row *row = User(no);
-    if (!row) return -2;
-    Out(name, (*row)[Name]);
-    Out(password, (*row)[Password]);
-    *privilege = I((*row)[Privilege]);
-    *enabled = (*row)[Enabled] == "1" ? -1 : 0;
-    cardOfUserReadLast = (*row)[Card];
-    return 0;
+    return row ? GiveUser(*row, name, password, privilege, enabled) : -2;
 }
 static short SetUserInfo(Obj *o, int no, CB name, CB password, int privilege, short enabled) {
     return no > 0 ? SetUser(o, N(no), name, password, privilege, enabled) : o->connected ? -3 : -1;
@@ -347,12 +364,7 @@ static short NextUser(Obj *o, std::string *no, BSTR *name, BSTR *password, int *
     if (nextUser >= users.size()) return -2;
     auto &user = users[nextUser++];
     *no = user.first;
-    Out(name, user.second[Name]);
-    Out(password, user.second[Password]);
-    *privilege = I(user.second[Privilege]);
-    *enabled = user.second[Enabled] == "1" ? -1 : 0;
-    cardOfUserReadLast = user.second[Card];
-    return 0;
+    return GiveUser(user.second, name, password, privilege, enabled);
 }
 static short GetAllUserInfo(Obj *o, int *no, BSTR *name, BSTR *password, int *privilege, short *enabled) {
     std::string text;
@@ -384,11 +396,10 @@ static int GetCardNo(Obj *o, BSTR *card) { NEED_CONNECTION; Out(card, cardOfUser
 
 // One field of a known user.
 static short GetField(Obj *o, int no, int field, std::string *value) {
-    NEED_CONNECTION;
-    Row *row = User(N(no));
-    if (!row) return -2;
-    *value = (*row)[field];
-    return 0;
+    Row row;
+    short r = Take(o, "user/" + N(no), &row);
+    if (!r) *value = row[field];
+    return r;
 }
 static short SetField(Obj *o, int no, int field, const std::string &value) {
     NEED_CONNECTION;
@@ -638,19 +649,6 @@ static short SetDeviceTime(Obj *o, int year, int month, int day, int hour, int m
 }
 static short SetDeviceTimeLocal(Obj *o) { NEED_CONNECTION; clockOffset = 0; return 0; }
 
-// A plain store that gives back what was set (never set: -2).
-static short Keep(Obj *o, const std::string &key, const Row &row) {
-    NEED_CONNECTION;
-    store[key] = row;
-    return 0;
-}
-static short Take(Obj *o, const std::string &key, Row *row) {
-    NEED_CONNECTION;
-    Row *kept = Find(key);
-    if (!kept) return -2;
-    *row = *kept;
-    return 0;
-}
 static short SetSetting(Obj *o, const std::string &name, const std::string &value) { return Keep(o, "setting/" + name, {value}); }
 static short GetSetting(Obj *o, const std::string &name, std::string *value) {
     Row row;
