@@ -4,6 +4,7 @@
 // every object it creates (see ../shared/standin.md). Each object keeps its own connection and
 // its own connection point for _DBioBridgeSDKEvents.
 #include <algorithm>
+#include <chrono>
 #include <arpa/inet.h>
 #include <netdb.h>
 #include <cstdint>
@@ -15,6 +16,7 @@
 #include <functional>
 #include <iterator>
 #include <map>
+#include <set>
 #include <string>
 #include <vector>
 
@@ -66,7 +68,7 @@ static int I(const std::string &s) { return atoi(s.c_str()); }
 
 // ---- the terminal ----
 static std::map<std::string, Row> store;  // every kept thing, by a text key
-static time_t disabledUntil = 0;          // DisableDeviceWithTimeout
+static std::chrono::steady_clock::time_point disabledUntil;  // DisableDeviceWithTimeout
 static bool disabled = false;
 static int commKey = 0;
 
@@ -129,6 +131,7 @@ static bool WriteLines(const std::string &file, const std::vector<Row> &rows) {
 enum { Name, Password, Privilege, Enabled, Group, Timezone, VerType, Card };
 static bool batching = false;               // BeginBatchUpdate .. BatchUpdate
 static std::vector<std::function<void()>> held;
+static std::set<std::string> heldUsers;    // the users that the held writes add
 static std::string cardForNextUser, cardOfUserReadLast;
 static bool cardSet = false;
 static std::vector<std::pair<std::string, Row>> users;  // ReadAllUserInfo's snapshot
@@ -139,6 +142,8 @@ static void UserWrite(std::function<void()> write) {
     else write();
 }
 static Row *User(const std::string &no) { return Find("user/" + no); }
+// A user of the terminal, or one that the held batch adds.
+static bool Known(const std::string &no) { return User(no) || heldUsers.count(no); }
 static void EraseUser(const std::string &no) {
     store.erase("user/" + no);
     store.erase("face/" + no);
@@ -146,7 +151,7 @@ static void EraseUser(const std::string &no) {
     ErasePrefix("usersms/" + no + "/");
 }
 
-static bool Disabled() { return disabled || time(nullptr) < disabledUntil; }
+static bool Disabled() { return disabled || std::chrono::steady_clock::now() < disabledUntil; }
 
 // The terminal's clock: this machine's local clock plus an offset that SetDeviceTime sets.
 static time_t clockOffset = 0;
@@ -284,10 +289,10 @@ static short Disconnect(Obj *o) {
     Raise(o, EvDisconnect);
     return 0;
 }
-static short EnableDevice(Obj *o) { NEED_CONNECTION; disabled = false; disabledUntil = 0; return 0; }
+static short EnableDevice(Obj *o) { NEED_CONNECTION; disabled = false; disabledUntil = {}; return 0; }
 static short DisableDevice(Obj *o) { NEED_CONNECTION; disabled = true; return 0; }
-static int DisableDeviceWithTimeout(Obj *o, int seconds) { NEED_CONNECTION; disabledUntil = time(nullptr) + seconds; return 0; }
-static short RestartDevice(Obj *o) { NEED_CONNECTION; disabled = false; disabledUntil = 0; return Disconnect(o); }
+static int DisableDeviceWithTimeout(Obj *o, int seconds) { NEED_CONNECTION; disabledUntil = std::chrono::steady_clock::now() + std::chrono::seconds(seconds); return 0; }
+static short RestartDevice(Obj *o) { NEED_CONNECTION; disabled = false; disabledUntil = {}; return Disconnect(o); }
 static short SetDeviceCommKey(Obj *o, int key) { NEED_CONNECTION; commKey = key; return 0; }
 static short GetSDKVersion(Obj *, BSTR *v, int) { Out(v, "stand-in 1.0"); return 0; }
 static short GetFirmwareVersion(Obj *o, BSTR *v) { NEED_CONNECTION; Out(v, "stand-in firmware 1.0"); return 0; }
@@ -317,6 +322,7 @@ static short SetUser(Obj *o, const std::string &no, CB name, CB password, int pr
     bool withCard = cardSet;
     std::string card = cardForNextUser;
     cardSet = false;
+    if (batching) heldUsers.insert(no);
     UserWrite([=] {
         Row &row = store["user/" + no];
         if (row.empty()) row = {"", "", "0", "1", "1", "", "0", ""};
@@ -380,7 +386,7 @@ static short SSR_GetAllUserInfo(Obj *o, BSTR *no, BSTR *name, BSTR *password, in
 }
 static short DeleteUser(Obj *o, const std::string &no) {
     NEED_CONNECTION;
-    if (!User(no)) return -2;
+    if (!Known(no)) return -2;
     UserWrite([=] { EraseUser(no); });
     return 0;
 }
@@ -403,7 +409,7 @@ static short GetField(Obj *o, int no, int field, std::string *value) {
 }
 static short SetField(Obj *o, int no, int field, const std::string &value) {
     NEED_CONNECTION;
-    if (!User(N(no))) return -2;
+    if (!Known(N(no))) return -2;
     UserWrite([=] { if (Row *row = User(N(no))) (*row)[field] = value; });
     return 0;
 }
@@ -418,7 +424,7 @@ static short SetUserTimezone(Obj *o, int no, CB tz) { return SetField(o, no, Tim
 static short UserData(Obj *o, const std::string &no, int id, std::string *key) {
     NEED_CONNECTION;
     if (id < 0 || id > 9) return -3;
-    if (!User(no)) return -2;
+    if (!Known(no)) return -2;
     if (key->empty()) *key = "template/" + no + "/" + N(id);
     return 0;
 }
@@ -468,6 +474,7 @@ static short BeginBatchUpdate(Obj *o) {
     NEED_CONNECTION;
     batching = true;
     held.clear();
+    heldUsers.clear();
     return 0;
 }
 static short BatchUpdate(Obj *o) {
@@ -476,6 +483,7 @@ static short BatchUpdate(Obj *o) {
     batching = false;
     for (auto &write : held) write();
     held.clear();
+    heldUsers.clear();
     return 0;
 }
 static short BackupData(Obj *o, CB file) {
@@ -820,6 +828,7 @@ static short Write(Exchange &file, CB name) {
 }
 static short Read(Exchange &file, CB name) {
     file.next = 0;
+    file.loaded.clear();
     return ReadLines(S(name), file.loaded) ? 0 : -2;
 }
 static Row *Next(Exchange &file, size_t fields) {
@@ -941,10 +950,10 @@ static bool ValidDate(const std::string &text) {
 }
 static short ReadTCMSv2(Obj *, CB folder, CB dateFrom, CB dateTo, int *size) {
     std::string from = S(dateFrom), to = S(dateTo);
+    report.clear();
     if (!ValidDate(from) || !ValidDate(to)) return -3;
     std::vector<Row> rows;
     if (!ReadLines(S(folder) + "/report.txt", rows)) return -2;
-    report.clear();
     for (Row &row : rows) {
         row.resize(22);
         if (row[6] >= from && row[6] <= to) report.push_back(row);

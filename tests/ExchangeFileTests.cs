@@ -62,7 +62,9 @@ public class ExchangeFileTests : IDisposable
         Assert.Equal(0, sdk.ReadFaceFile(In("face.dat")));
         Assert.Equal(0, sdk.GetFaceFileData(ref no, ref data));
         Assert.Equal((3, "FACE"), (no, data));
+        Assert.Equal(0, sdk.ReadFaceFile(In("face.dat")));
         Assert.Equal(-2, sdk.ReadFaceFile(In("missing.dat")));
+        Assert.Equal(-2, sdk.GetFaceFileData(ref no, ref data));
     }
 
     [Fact]
@@ -120,6 +122,8 @@ public class ExchangeFileTests : IDisposable
         Assert.Equal(-2, sdk.GetTCMSv2(ref t[0], ref t[1], ref t[2], ref t[3], ref t[4], ref t[5], ref t[6], ref t[7], ref t[8], ref t[9], ref t[10], ref t[11], ref t[12], ref t[13], ref t[14], ref t[15], ref work, ref overtime, ref diffOt, ref shortTime, ref t[16], ref t[17]));
         Assert.Equal(-3, sdk.ReadTCMSv2(folder, "01/02/2024", "2024-02-29", ref size));
         Assert.Equal(-3, sdk.ReadTCMSv2(folder, "2024-02-30", "2024-03-01", ref size));
+        Assert.Equal(0, sdk.ReadTCMSv2(folder, "2024-02-01", "2024-02-29", ref size));
         Assert.Equal(-2, sdk.ReadTCMSv2(In("none"), "2024-02-01", "2024-02-29", ref size));
+        Assert.Equal(-2, sdk.GetTCMSv2(ref t[0], ref t[1], ref t[2], ref t[3], ref t[4], ref t[5], ref t[6], ref t[7], ref t[8], ref t[9], ref t[10], ref t[11], ref t[12], ref t[13], ref t[14], ref t[15], ref work, ref overtime, ref diffOt, ref shortTime, ref t[16], ref t[17]));
     }
 }

@@ -104,10 +104,16 @@ public class UserTests
         Assert.Equal(-2, sdk.BatchUpdate());
         Assert.Equal(0, sdk.BeginBatchUpdate());
         Assert.Equal(0, sdk.SetUserInfo(9, "Fay", "", 0, true));
+        Assert.Equal(0, sdk.SetUserTemplate(9, 0, "T0"));
+        Assert.Equal(0, sdk.SetUserGroup(9, 2));
         Assert.Equal(-2, sdk.GetUserInfo(9, ref name, ref password, ref privilege, ref enabled));
         Assert.Equal(0, sdk.BatchUpdate());
         Assert.Equal(0, sdk.GetUserInfo(9, ref name, ref password, ref privilege, ref enabled));
         Assert.Equal("Fay", name);
+        string template = "";
+        Assert.Equal(0, sdk.GetUserTemplate(9, 0, ref template));
+        Assert.Equal(0, sdk.GetUserGroup(9, ref privilege));
+        Assert.Equal(("T0", 2), (template, privilege));
     }
 
     [Fact]
