@@ -115,9 +115,9 @@ static std::string Join(const Row &row) {
     return r + "\n";
 }
 static bool ReadLines(const std::string &file, std::vector<Row> &rows) {
+    rows.clear();
     std::ifstream in(file, std::ios::binary);
     if (!in) return false;
-    rows.clear();
     for (std::string line; std::getline(in, line);) rows.push_back(Split(line));
     return true;
 }
@@ -828,7 +828,6 @@ static short Write(Exchange &file, CB name) {
 }
 static short Read(Exchange &file, CB name) {
     file.next = 0;
-    file.loaded.clear();
     return ReadLines(S(name), file.loaded) ? 0 : -2;
 }
 static Row *Next(Exchange &file, size_t fields) {
