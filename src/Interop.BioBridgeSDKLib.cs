@@ -2,14 +2,14 @@ namespace BioBridgeSDKLib {
     
     
     /// <summary>
-    /// Dispatch-only source interface (InterfaceType 2 is InterfaceIsIDispatch): the component
+    /// Dispatch-only source interface (InterfaceIsIDispatch): the component
     /// raises events by DispId through IDispatch::Invoke, so the DispId values, not method order or
     /// names, must match the type library.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("3C751564-E6FE-4470-93BB-2A969CFBB524")]
-    [System.Runtime.InteropServices.TypeLibType(((short)(4096)))]
-    [System.Runtime.InteropServices.InterfaceType(((short)(2)))]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     public interface _DBioBridgeSDKEvents {
         
         /// <summary>
