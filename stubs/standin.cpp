@@ -798,13 +798,13 @@ static short SetGroupHolidayValid(Obj *o, int group, int valid) { return Keep(o,
 static short GetGroupHolidayValid(Obj *o, int group, int *valid) { return GetInts(o, "groupholiday/" + N(group), {valid}); }
 
 // Holidays "holiday/<HolidayId>": BeginMonth, BeginDay, EndMonth, EndDay, TimezoneId; both forms see the same one.
-static bool DayOfYear(int month, int day) {
+static bool ValidDayOfYear(int month, int day) {
     static const int days[] = {31, 29, 31, 30, 31, 30, 31, 31, 30, 31, 30, 31};
     return month >= 1 && month <= 12 && day >= 1 && day <= days[month - 1];
 }
 static short SSR_SetHoliday(Obj *o, int id, int beginMonth, int beginDay, int endMonth, int endDay, int tz) {
     NEED_CONNECTION;
-    if (!DayOfYear(beginMonth, beginDay) || !DayOfYear(endMonth, endDay)) return -3;
+    if (!ValidDayOfYear(beginMonth, beginDay) || !ValidDayOfYear(endMonth, endDay)) return -3;
     return Keep(o, "holiday/" + N(id), {N(beginMonth), N(beginDay), N(endMonth), N(endDay), N(tz)});
 }
 static short SSR_GetHoliday(Obj *o, int id, int *beginMonth, int *beginDay, int *endMonth, int *endDay, int *tz) { return GetInts(o, "holiday/" + N(id), {beginMonth, beginDay, endMonth, endDay, tz}); }
